@@ -1,0 +1,98 @@
+using System.Windows.Input;
+using Wayfinder.Device;
+using Wayfinder.ViewModels;
+using Wayfinder.Views;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+
+namespace Wayfinder.ViewModels
+{
+    /// <summary>
+    /// Display sizes for the patient tracking page. Both platform branches set the same values.
+    /// </summary>
+    public class PatientTrackingViewModel : BaseViewModel
+    {
+        public PatientTrackingViewModel()
+        {
+            SetupDisplayProperties();
+        }
+
+        /// <summary>
+        /// OpenWebCommand is never assigned and stays null.
+        /// </summary>
+        public ICommand OpenWebCommand { get; }
+
+        string _footerScale;
+        public string FooterScale
+        {
+            get { return _footerScale; }
+            set
+            {
+                _footerScale = value;
+                OnPropertyChanged("FooterScale");
+            }
+        }
+
+        string _footerText;
+        public string FooterText
+        {
+            get { return _footerText; }
+            set
+            {
+                _footerText = value;
+                OnPropertyChanged("FooterText");
+            }
+        }
+
+        string _buttonScale;
+        public string ButtonScale
+        {
+            get { return _buttonScale; }
+            set
+            {
+                _buttonScale = value;
+                OnPropertyChanged("ButtonScale");
+            }
+        }
+
+        /// <summary>
+        /// The Android and non-Android branches are the same, so only screen size changes the
+        /// result. Keep them matching.
+        /// </summary>
+        private void SetupDisplayProperties()
+        {
+            if (DeviceInformation.IsSmallDevice)
+            {
+                if (Xamarin.Forms.Device.RuntimePlatform == "Android")
+                {
+                    FooterScale = "0.8";
+                    ButtonScale = "0.75";
+                    FooterText = "20";
+                }
+                else
+                {
+                    FooterScale = "0.8";
+                    ButtonScale = "0.75";
+                    FooterText = "20";
+
+                }
+
+            }
+            else
+            {
+                if (Xamarin.Forms.Device.RuntimePlatform == "Android")
+                {
+                    ButtonScale = "1.0";
+                    FooterScale = "1.5";
+                    FooterText = "25";
+                }
+                else
+                {
+                    ButtonScale = "1.0";
+                    FooterScale = "1.5";
+                    FooterText = "25";
+                }
+            }
+        }
+    }
+}
