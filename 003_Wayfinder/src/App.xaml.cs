@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using UniversalBeacon.Library.Core.Entities;
 using UniversalBeacon.Library.Core.Interfaces;
-using Wayfinder.Device;
+using Wayfinder.Devices;
 using Wayfinder.Models;
 using Wayfinder.Services;
 using Wayfinder.Views;

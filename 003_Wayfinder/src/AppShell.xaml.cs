@@ -1,7 +1,7 @@
 using System;
 
 using UniversalBeacon.Library.Core.Entities;
-using Wayfinder.Device;
+using Wayfinder.Devices;
 using Wayfinder.Interfaces;
 using Wayfinder.Services;
 using Xamarin.Essentials;

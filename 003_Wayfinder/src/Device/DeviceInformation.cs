@@ -1,7 +1,7 @@
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
-namespace Wayfinder.Device
+namespace Wayfinder.Devices
 {
     public class DeviceInformation
     {

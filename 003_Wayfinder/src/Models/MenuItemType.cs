@@ -20,6 +20,12 @@ namespace Wayfinder.Models
         PatientWaitingTrackingPage,
         PatientWaitingTrackingResultsPage,
         OpenSchedulingPage,
-        VamsConsentPage
+        VamsConsentPage,
+        // Entries of the same menu under the names the menu code compares against.
+        MapView = GoogleMap,
+        ListView = SearchPage,
+        Navigation = LaunchExternalNavigation,
+        ListSettings = SettingsPage,
+        BrowseListView = SettingsPage
     }
 }

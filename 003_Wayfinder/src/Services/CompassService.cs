@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using System;
 using UniversalBeacon.Library.Core.Entities;
 using Xamarin.Essentials;
+using Location = UniversalBeacon.Library.Core.Entities.Location;
 
 namespace Wayfinder.Services
 {

@@ -11,7 +11,7 @@ using Xamarin.Essentials;
 using System.Windows.Input;
 using Wayfinder.Views;
 using Xamarin.Forms;
-using Wayfinder.Device;
+using Wayfinder.Devices;
 
 namespace Wayfinder.ViewModels
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using UniversalBeacon.Library.Core.Entities;
-using Wayfinder.Device;
+using Wayfinder.Devices;
 using Wayfinder.Services;
 using Wayfinder.Views;
 using Wayfinder.Views.PopUps;

@@ -1,5 +1,5 @@
 using System.Windows.Input;
-using Wayfinder.Device;
+using Wayfinder.Devices;
 using Wayfinder.ViewModels;
 using Wayfinder.Views;
 using Xamarin.Essentials;

@@ -36,7 +36,7 @@ namespace Wayfinder.Views
         /// Closes the popup before switching the menu page, so the page change happens once the
         /// popup has been removed.
         /// </summary>
-        private async Task YesButton_Clicked(object sender, EventArgs e)
+        private async void YesButton_Clicked(object sender, EventArgs e)
         {
             // Close Popup Page
 
@@ -51,7 +51,7 @@ namespace Wayfinder.Views
             MenuPage.MainMenu.SetPage(5);
         }
 
-        private async Task NoButton_Clicked(object sender, EventArgs e)
+        private async void NoButton_Clicked(object sender, EventArgs e)
         {
             // Close Popup Page
             if (PopupNavigation.Instance.PopupStack.Count > 0)

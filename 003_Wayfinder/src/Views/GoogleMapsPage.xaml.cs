@@ -12,7 +12,6 @@ using Wayfinder.ViewModels;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Rg.Plugins.Popup.Events;
 
 
 namespace Wayfinder.Views

@@ -7,24 +7,18 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Wayfinder.Views.PopUps;
 using Rg.Plugins.Popup.Services;
-using static UniversalBeacon.Library.Core.Entities.AdvertisementFilter;
 using UniversalBeacon.Library.Core;
 using UniversalBeacon.Library.Core.Interfaces;
 using Device = Xamarin.Forms.Device;
-using Validate = Wayfinder.Models.Validate;
 using Xamarin.Essentials;
 using Wayfinder.CustomRenderer;
 using Wayfinder.Services;
-using Application = Wayfinder.Models.Application;
-using Point = Wayfinder.Models.Point;
-using Map = Wayfinder.Models.Map;
 using Button = Xamarin.Forms.Button;
 
 
 namespace Wayfinder.Views
 {
     [Preserve(AllMembers = true)]
-    [XamlFilePath("Views\\HomePage.xaml")]
     public partial class HomePage : ContentPage
     {
         public HomePage()

@@ -8,7 +8,6 @@ namespace Wayfinder.Views
 {
     [Preserve(AllMembers = true)]
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Views\\HybridBrowserPage.xaml")]
     public partial class HybridBrowserPage : ContentPage
     {
 

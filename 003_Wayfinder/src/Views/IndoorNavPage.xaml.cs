@@ -9,7 +9,6 @@ using Device = Xamarin.Forms.Device;
 
 namespace Wayfinder.Views
 {
-    [XamlFilePath("Views\\IndoorNavPage.xaml")]
     public partial class IndoorNavPage : ContentPage
     {
         public static IndoorNavPage PageInstance { get; set; }

@@ -33,7 +33,7 @@ namespace Wayfinder.Views
             return false;
         }
 
-        async Task InternetPopUpButton_Clicked(object sender, EventArgs e)
+        async void InternetPopUpButton_Clicked(object sender, EventArgs e)
         {
             // Popping only when a popup is on the stack avoids popping an empty stack.
             if (PopupNavigation.Instance.PopupStack.Count > 0)

@@ -22,6 +22,11 @@ namespace Wayfinder.Views
         public static Double LongPressLong { get; set; }
         public static int LongPressFloor { get; set; }
 
+        public MapLongPressPopUpPage()
+        {
+            InitializeComponent();
+        }
+
         protected override void OnAppearing()
         {
             base.OnAppearing();

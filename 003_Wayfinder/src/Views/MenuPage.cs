@@ -19,6 +19,14 @@ namespace Wayfinder.Views
 
         private static int currentIdSelected { get; set; }
 
+        /// <summary>
+        /// Menu entry ids (HomeMenuItem.Id) that code outside the menu opens.
+        /// </summary>
+        public static class MenuPageId
+        {
+            public const int Directions = 4;
+        }
+
         public MenuPage()
         {
             try

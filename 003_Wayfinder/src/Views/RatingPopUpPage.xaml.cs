@@ -16,6 +16,10 @@ namespace Wayfinder.Views {
       [Preserve(AllMembers=true)]
       private static Timer RatingTimer { get; set; } = new Timer();
 
+      public RatingPopUpPage() {
+         InitializeComponent();
+      }
+
       private async Task InternetPopUpButton_ClickedAsync(object sender, EventArgs e) {
          // Pops only when something is on the stack; popping an empty stack would throw, and each
          // caller relies on this to close the rating popup.

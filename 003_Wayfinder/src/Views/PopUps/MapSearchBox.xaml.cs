@@ -10,8 +10,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Rg.Plugins.Popup.Pages;
 using Wayfinder.ViewModels;
-using Wayfinder.Device;
-using Rg.Plugins.Popup.Extensions;
+using Wayfinder.Devices;
 
 namespace Wayfinder.Views.PopUps
 {
@@ -22,6 +21,15 @@ namespace Wayfinder.Views.PopUps
         private string _footerImageSource;
         private double _footerScale;
         private List<SearchResult> _searchResult;
+
+        public MapSearchBox()
+        {
+            InitializeComponent();
+            _mapUIService = DependencyService.Get<IMapUIService>();
+            _mapUIService.SearchResultsReceived += MapUIService_SearchResultsReceived;
+            SetupDisplayProperties();
+            SetFooterImage();
+        }
 
         public string FooterImageSource
         {
@@ -100,7 +108,7 @@ namespace Wayfinder.Views.PopUps
         private void SetupDisplayProperties()
         {
             // Smaller devices get half the footer scale of larger ones: 1 versus 2.
-            if (Wayfinder.Device.DeviceInformation.IsSmallDevice)
+            if (Wayfinder.Devices.DeviceInformation.IsSmallDevice)
             {
                 FooterScale = 1;
             }
@@ -116,7 +124,7 @@ namespace Wayfinder.Views.PopUps
             return _footerImageSource;
         }
 
-        private void wl()
+        private void wl(object sender, TextChangedEventArgs e)
         {
             // Each keystroke sends a new search from the visitor's current position and floor;
             // results come back through the results event.

@@ -1,0 +1,12 @@
+namespace Wayfinder.ViewModels
+{
+    /// <summary>
+    /// One news story of the home page: its summary, picture and link.
+    /// </summary>
+    public class SoleModel
+    {
+        public string Summary { get; set; }
+        public string Image { get; set; }
+        public string Url { get; set; }
+    }
+}
