@@ -1,0 +1,47 @@
+// Stand-in for the app's packaged resources: the files under the app's Resources folder (as aapt
+// packs them) and the ids of its Resource class.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
+
+namespace Android.Content.Res
+{
+    public static class AppResources
+    {
+        /// <summary>The app's Resources folder; the launcher sets it when it starts the app.</summary>
+        public static string Directory { get; set; }
+
+        /// <summary>The resource's name from the app's generated Resource class, e.g. ("Color", id).</summary>
+        public static string GetName(string type, int id)
+        {
+            var field = AppDomain.CurrentDomain.GetAssemblies()
+                .Select(a => a.GetTypes().FirstOrDefault(t => t.Name == "Resource" && t.GetNestedType(type) != null))
+                .FirstOrDefault(t => t != null)?
+                .GetNestedType(type)
+                .GetFields(BindingFlags.Public | BindingFlags.Static)
+                .FirstOrDefault(f => f.IsLiteral && (int)f.GetRawConstantValue() == id);
+            return field?.Name ?? throw new NotFoundException(type + " 0x" + id.ToString("x"));
+        }
+
+        /// <summary>A colour of values/colors.xml as an ARGB int.</summary>
+        public static int GetColor(int id)
+        {
+            var name = GetName("Color", id);
+            var value = XDocument.Load(Path.Combine(Directory, "values", "colors.xml")).Root
+                .Elements("color").FirstOrDefault(e => (string)e.Attribute("name") == name)?.Value.Trim().TrimStart('#')
+                ?? throw new NotFoundException("color " + name);
+            var argb = uint.Parse(value.Length == 6 ? "FF" + value : value, NumberStyles.HexNumber);
+            return unchecked((int)argb);
+        }
+    }
+
+    public class NotFoundException : Exception
+    {
+        public NotFoundException(string message) : base(message)
+        {
+        }
+    }
+}
