@@ -20,6 +20,7 @@ using Rollbar;
 using Environment = Android.OS.Environment;
 using Wayfinder.Interfaces;
 using Xamarin.Forms;
+using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 
 namespace Wayfinder.Droid
 {
@@ -29,7 +30,7 @@ namespace Wayfinder.Droid
     /// </summary>
     [Activity(Label = "DRAVEREX Medicine", Icon = "@mipmap/icon", Theme = "@style/splashscreen", MainLauncher = true, ScreenOrientation = ScreenOrientation.Portrait, ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation,  LaunchMode = LaunchMode.SingleTop)]
 
-    public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompatActivity
+    public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompatActivity, Com.Fenvano.Motiondnaapi.IMotionDnaSDKListener
     {
         const int MY_PERMISSIONS_REQUEST_COARSE_LOCATION = 1;
         public static Activity Activity { get; set; }

@@ -171,11 +171,22 @@ namespace Android.App
 
         public void SetTheme(int resid) => ThemeResourceId = resid;
 
+        internal void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
+        internal void PerformResume() => OnResume();
+        internal void PerformPause() => OnPause();
+
+        /// <summary>A new intent for the activity on top: it becomes the activity's intent as OnNewIntent sees it.</summary>
+        internal void PerformNewIntent(Intent intent) => OnNewIntent(intent);
+
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
         }
 
         protected virtual void OnResume()
+        {
+        }
+
+        protected virtual void OnPause()
         {
         }
 
@@ -186,6 +197,15 @@ namespace Android.App
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults)
         {
         }
+    }
+
+    /// <summary>How the system drives an activity through its lifecycle.</summary>
+    public class Instrumentation : Java.Lang.Object
+    {
+        public void CallActivityOnCreate(Activity activity, Bundle icicle) => activity.PerformCreate(icicle);
+        public void CallActivityOnResume(Activity activity) => activity.PerformResume();
+        public void CallActivityOnPause(Activity activity) => activity.PerformPause();
+        public void CallActivityOnNewIntent(Activity activity, Intent intent) => activity.PerformNewIntent(intent);
     }
 
     [Register("android/app/Service", DoNotGenerateAcw = true)]

@@ -1,6 +1,7 @@
 // Stand-in for the app's packaged resources: the files under the app's Resources folder (as aapt
 // packs them) and the ids of its Resource class.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -13,6 +14,15 @@ namespace Android.Content.Res
     {
         /// <summary>The app's Resources folder; the launcher sets it when it starts the app.</summary>
         public static string Directory { get; set; }
+
+        /// <summary>The app's AndroidManifest.xml; the launcher sets it when it starts the app.</summary>
+        public static string ManifestPath { get; set; }
+
+        /// <summary>The permissions the manifest asks for (uses-permission).</summary>
+        public static IReadOnlyCollection<string> RequestedPermissions =>
+            ManifestPath == null ? Array.Empty<string>() :
+            XDocument.Load(ManifestPath).Root.Elements("uses-permission")
+                .Select(e => (string)e.Attribute(XName.Get("name", "http://schemas.android.com/apk/res/android"))).ToList();
 
         /// <summary>The resource's name from the app's generated Resource class, e.g. ("Color", id).</summary>
         public static string GetName(string type, int id)

@@ -150,3 +150,14 @@ namespace Rg.Plugins.Popup.Services
         }
     }
 }
+
+namespace Rg.Plugins.Popup
+{
+    public static class Popup
+    {
+        /// <summary>The activity popups are shown over.</summary>
+        public static Android.Content.Context Context { get; private set; }
+
+        public static void Init(Android.Content.Context context) => Context = context;
+    }
+}

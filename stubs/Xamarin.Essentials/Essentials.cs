@@ -3,7 +3,9 @@
 // install, and what would open another app is printed for the host.
 using System;
 using System.Collections.Generic;
-using System.Threading;
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
 using System.Threading.Tasks;
 
 namespace Xamarin.Essentials
@@ -94,17 +96,26 @@ namespace Xamarin.Essentials
 
     public static class MainThread
     {
-        /// <summary>The main thread's context, captured by Platform.Init on that thread.</summary>
-        internal static SynchronizationContext Context { get; set; }
-
-        public static bool IsMainThread => Context == null || SynchronizationContext.Current == Context;
+        public static bool IsMainThread => Looper.MyLooper() == Looper.MainLooper;
 
         public static void BeginInvokeOnMainThread(Action action)
         {
             if (IsMainThread)
                 action();
             else
-                Context.Post(_ => action(), null);
+                new Handler(Looper.MainLooper).Post(action);
+        }
+    }
+
+    public static class Platform
+    {
+        public static Activity CurrentActivity { get; private set; }
+
+        public static void Init(Activity activity, Bundle bundle) => CurrentActivity = activity;
+
+        /// <summary>Permissions are answered from the manifest at once, so no request waits on a result.</summary>
+        public static void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
+        {
         }
     }
 

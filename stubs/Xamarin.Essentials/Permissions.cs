@@ -1,6 +1,6 @@
 // Stand-in for Xamarin.Essentials' Android permissions: a permission is granted when the app's
 // manifest asks for every Android permission it needs, as a phone grants it once the user agrees.
-using System.Collections.Generic;
+using Android.Content.Res;
 using System.Linq;
 using System.Threading.Tasks;
 
@@ -17,15 +17,12 @@ namespace Xamarin.Essentials
 
     public static class Permissions
     {
-        /// <summary>The permissions the app's manifest declares.</summary>
-        internal static HashSet<string> Declared { get; } = new HashSet<string>();
-
         public abstract class BasePermission
         {
             public abstract string[] RequiredPermissions { get; }
 
             public PermissionStatus Status =>
-                RequiredPermissions.All(Declared.Contains) ? PermissionStatus.Granted : PermissionStatus.Denied;
+                RequiredPermissions.All(AppResources.RequestedPermissions.Contains) ? PermissionStatus.Granted : PermissionStatus.Denied;
         }
 
         public class LocationWhenInUse : BasePermission

@@ -19,6 +19,32 @@ namespace Xamarin.Essentials
         public double HeadingMagneticNorth { get; }
     }
 
+    public readonly struct AccelerometerData
+    {
+        public AccelerometerData(float x, float y, float z)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+        }
+
+        public float X { get; }
+        public float Y { get; }
+        public float Z { get; }
+    }
+
+    public class AccelerometerChangedEventArgs : EventArgs
+    {
+        public AccelerometerChangedEventArgs(AccelerometerData reading) => Reading = reading;
+
+        public AccelerometerData Reading { get; }
+    }
+
+    public static class Accelerometer
+    {
+        public static event EventHandler<AccelerometerChangedEventArgs> ReadingChanged;
+    }
+
     public static class Compass
     {
         public static bool IsMonitoring { get; private set; }
