@@ -73,6 +73,7 @@ namespace Wayfinder
                 // from then on.
                 Preferences.Set("Rating_Date_Key", DateTime.Now);
             }
+            await RequestRating();
         }
         /** Getting facilities from the backend database */
         private static async Task UpdateFacilityTable()

@@ -254,6 +254,9 @@ namespace MapsIndoorsAndroid
 
         public static IPositionProvider PositionProvider { get; set; }
 
+        /// <summary>The map control on the screen: the one made last.</summary>
+        public static MapControl MapControl { get; internal set; }
+
         public static void SetApiKey(string apiKey) => ApiKey = apiKey;
 
         public static void AddLocationSourceOnStatusChangedListener(IMPLocationSourceOnStatusChangedListener listener)
@@ -289,7 +292,10 @@ namespace MapsIndoorsAndroid
 
         public MapControl(Context context)
         {
+            MapsIndoors.MapControl = this;
         }
+
+        public GoogleMap GoogleMap => googleMap;
 
         public int CurrentFloorIndex { get; private set; }
         public FloorSelector FloorSelector { get; } = new FloorSelector();

@@ -65,6 +65,22 @@ namespace Xamarin.Forms
             protected override void DisableTimer() => timer?.Dispose();
         }
 
+        /// <summary>The app's private files: a folder of its own under the temp folder.</summary>
+        sealed class AppStorage : IIsolatedStorageFile
+        {
+            static readonly string root = Path.Combine(Path.GetTempPath(), "wayfinder-" + System.Environment.ProcessId);
+
+            static string Full(string path) => Path.Combine(root, path);
+
+            public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Full(path)));
+            public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Full(path)));
+            public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(Full(path)));
+            public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult(new DateTimeOffset(File.GetLastWriteTimeUtc(Full(path))));
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => OpenFileAsync(path, mode, access, FileShare.Read);
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) =>
+                Task.FromResult<Stream>(new FileStream(Full(path), mode, access, share));
+        }
+
         sealed class AndroidPlatformServices : IPlatformServices
         {
             public bool IsInvokeRequired => Looper.MyLooper() != Looper.MainLooper;
@@ -108,8 +124,7 @@ namespace Xamarin.Forms
             public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) =>
                 Task.FromException<Stream>(new NotSupportedException("Images are not drawn: " + uri));
 
-            public IIsolatedStorageFile GetUserStoreForApplication() =>
-                throw new NotSupportedException("No image cache: images are not drawn.");
+            public IIsolatedStorageFile GetUserStoreForApplication() => new AppStorage();
 
             /// <summary>Another app opens the address: the host is told.</summary>
             public void OpenUriAction(Uri uri) => Console.WriteLine("LAUNCH " + uri.AbsoluteUri);
@@ -159,7 +174,14 @@ namespace Xamarin.Forms.Platform.Android
         {
             this.application = application;
             if (application.MainPage is Shell shell)
-                shell.Navigated += (sender, e) => ShowCurrentPage();
+            {
+                // The shell's state changes as it navigates; the page is shown once the move is done.
+                shell.PropertyChanged += (sender, e) =>
+                {
+                    if (e.PropertyName == nameof(Shell.CurrentState))
+                        Device.BeginInvokeOnMainThread(ShowCurrentPage);
+                };
+            }
             application.SendStart();
             ShowCurrentPage();
         }

@@ -21,6 +21,22 @@ namespace Android.Gms.Maps.Model
         public override string ToString() => FormattableString.Invariant($"{Latitude:0.000000},{Longitude:0.000000}");
     }
 
+    public sealed class CameraPosition : Java.Lang.Object
+    {
+        public CameraPosition(LatLng target, float zoom, float tilt, float bearing)
+        {
+            Target = target;
+            Zoom = zoom;
+            Tilt = tilt;
+            Bearing = bearing;
+        }
+
+        public LatLng Target { get; }
+        public float Zoom { get; }
+        public float Tilt { get; }
+        public float Bearing { get; }
+    }
+
     public sealed class MapStyleOptions : Java.Lang.Object
     {
         public MapStyleOptions(string json) => Json = json;
@@ -71,19 +87,23 @@ namespace Android.Gms.Maps
 
     public sealed class CameraUpdate : Java.Lang.Object
     {
-        internal CameraUpdate(LatLng target, float zoom)
+        internal CameraUpdate(LatLng target, float zoom, float? bearing)
         {
             Target = target;
             Zoom = zoom;
+            Bearing = bearing;
         }
 
         internal LatLng Target { get; }
         internal float Zoom { get; }
+        internal float? Bearing { get; }
     }
 
     public static class CameraUpdateFactory
     {
-        public static CameraUpdate NewLatLngZoom(LatLng latLng, float zoom) => new CameraUpdate(latLng, zoom);
+        public static CameraUpdate NewLatLngZoom(LatLng latLng, float zoom) => new CameraUpdate(latLng, zoom, null);
+
+        public static CameraUpdate NewCameraPosition(CameraPosition position) => new CameraUpdate(position.Target, position.Zoom, position.Bearing);
     }
 
     public sealed class GoogleMap : Java.Lang.Object
@@ -100,6 +120,7 @@ namespace Android.Gms.Maps
 
         public LatLng CameraTarget { get; private set; }
         public float CameraZoom { get; private set; }
+        public float CameraBearing { get; private set; }
         public MapStyleOptions Style { get; private set; }
 
         public IReadOnlyList<Marker> Markers
@@ -117,7 +138,11 @@ namespace Android.Gms.Maps
         {
             CameraTarget = update.Target;
             CameraZoom = Math.Min(update.Zoom, MaxZoomLevel);
+            CameraBearing = update.Bearing ?? CameraBearing;
         }
+
+        /// <summary>The animation ends where MoveCamera would put the camera at once.</summary>
+        public void AnimateCamera(CameraUpdate update, int durationMs, Java.Lang.Object callback) => MoveCamera(update);
 
         public Marker AddMarker(MarkerOptions options)
         {

@@ -382,7 +382,7 @@ namespace Wayfinder.Services
         {
             try
             {
-                await HttpClientService.PostAsync<BeaconPrefetchFailure, Boolean>($@"https://mobile.hospital.example/Wayfinder/SavePrefetchFailure", prefetchFailure, "application/json");
+                await HttpClientService.PostAsync<BeaconPrefetchFailure, Boolean>(HttpClientService.ApiUrl($@"https://mobile.hospital.example/Wayfinder/SavePrefetchFailure"), prefetchFailure, "application/json");
             }
             catch(Exception ex)
             {
@@ -614,8 +614,8 @@ namespace Wayfinder.Services
         {
             var requestData = new RequestBeaconWatchers() { FacilityId = 1 };
 
-            var beacons = await HttpClientService.PostAsync<RequestBeaconWatchers, ResponseBeaconWatchers>($@"https://mobile.hospital.example/Wayfinder/GetBeacons/ByFacility", requestData, "application/json");
-            var preFetches = await HttpClientService.PostAsync<RequestBeaconWatchers, ResponseBeaconWatchers>($@"https://mobile.hospital.example/Wayfinder/GetBeaconPrefetches/ByFacility", requestData, "application/json");
+            var beacons = await HttpClientService.PostAsync<RequestBeaconWatchers, ResponseBeaconWatchers>(HttpClientService.ApiUrl($@"https://mobile.hospital.example/Wayfinder/GetBeacons/ByFacility"), requestData, "application/json");
+            var preFetches = await HttpClientService.PostAsync<RequestBeaconWatchers, ResponseBeaconWatchers>(HttpClientService.ApiUrl($@"https://mobile.hospital.example/Wayfinder/GetBeaconPrefetches/ByFacility"), requestData, "application/json");
 
             foreach (var beacon in beacons.BeaconWatchers)
             {

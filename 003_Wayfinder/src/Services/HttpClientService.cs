@@ -29,6 +29,17 @@ namespace Wayfinder.Services
         #endregion
 
         /// <summary>
+        /// The backend address setting: WAYFINDER_API_URL (e.g. http://127.0.0.1:5080), when set,
+        /// replaces the scheme and host of a /Wayfinder/ address; unset, the address stands.
+        /// </summary>
+        public static string ApiUrl(string url)
+        {
+            var apiUrl = Environment.GetEnvironmentVariable("WAYFINDER_API_URL");
+            var path = url.IndexOf("/Wayfinder/", StringComparison.Ordinal);
+            return string.IsNullOrEmpty(apiUrl) || path < 0 ? url : apiUrl.TrimEnd('/') + url.Substring(path);
+        }
+
+        /// <summary>
         /// Returns the body text whatever the status code is.
         /// </summary>
         public static async Task<string> Get(string url)
@@ -96,7 +107,7 @@ namespace Wayfinder.Services
         public static async Task<string> GetFacilitiesAsync()
         {
             // A timeout of -1 means no timeout, so this await can wait indefinitely.
-            var client = new RestClient("https://mobile.healthcare.example/Wayfinder/GetFacilities")
+            var client = new RestClient(ApiUrl("https://mobile.healthcare.example/Wayfinder/GetFacilities"))
             {
                 Timeout = -1
             };
@@ -114,7 +125,7 @@ namespace Wayfinder.Services
 
         public static async Task<string> GetMobileNewsAsync()
         {
-            var client = new RestClient("https://mobile.healthcare.example/Wayfinder/GetMobileNews")
+            var client = new RestClient(ApiUrl("https://mobile.healthcare.example/Wayfinder/GetMobileNews"))
             {
                 Timeout = -1
             };

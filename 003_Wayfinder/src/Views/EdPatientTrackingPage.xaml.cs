@@ -106,7 +106,7 @@ namespace Wayfinder.Views
         {
             try
             {
-                return await HttpClientService.Get<EdPatientStatusResponse>("https://mobile.hospital.example/Wayfinder/edpatienttracking/" + PatientNumber + "/" + HttpUtility.UrlEncode(LastName), "application/json");
+                return await HttpClientService.Get<EdPatientStatusResponse>(HttpClientService.ApiUrl("https://mobile.hospital.example/Wayfinder/edpatienttracking/" + PatientNumber + "/" + HttpUtility.UrlEncode(LastName)), "application/json");
             }
             catch (Exception ex)
             {

@@ -37,11 +37,10 @@ namespace Wayfinder.Views
         public static bool NavigationModeEnabled { get; set; } = false;
 
         /// <summary>
-        /// Shared toolbar button. It must be assigned before the page is constructed, because the
-        /// constructor subscribes to its Clicked event; otherwise the exception is only logged and
-        /// the Appearing handler is never attached.
+        /// Shared toolbar button. The constructor subscribes to its Clicked event, and its ClassId
+        /// tells it apart from other toolbar items.
         /// </summary>
-        public static ToolbarItem Item;
+        public static ToolbarItem Item = new ToolbarItem { ClassId = "NavigationExitButton" };
         public GoogleMapsPage()
         {
 

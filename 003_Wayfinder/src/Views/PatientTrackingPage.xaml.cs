@@ -105,7 +105,7 @@ namespace Wayfinder.Views
         {
             try
             {
-                return await HttpClientService.Get<PatientStatusResponse>($"https://mobile.hospital.example/Wayfinder/PatientTracking?patientTrackingId={PatientNumber}", "application/json");
+                return await HttpClientService.Get<PatientStatusResponse>(HttpClientService.ApiUrl($"https://mobile.hospital.example/Wayfinder/PatientTracking?patientTrackingId={PatientNumber}"), "application/json");
             }
             catch (Exception ex)
             {

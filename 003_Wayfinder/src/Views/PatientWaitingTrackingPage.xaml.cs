@@ -34,7 +34,7 @@ namespace Wayfinder.Views
                 // The last name is URL-encoded but the patient number is not. The submit handler
                 // makes sure the number is four characters after trimming.
                 PatientWaitingStatusResponse data = await HttpClientService.Get<PatientWaitingStatusResponse>(
-                    "https://mobile.hospital.example/Wayfinder/PatientWaitingTracking/" + PatientNumber + "/" + HttpUtility.UrlEncode(LastName),
+                    HttpClientService.ApiUrl("https://mobile.hospital.example/Wayfinder/PatientWaitingTracking/" + PatientNumber + "/" + HttpUtility.UrlEncode(LastName)),
                      "application/json");
 
                 return data;

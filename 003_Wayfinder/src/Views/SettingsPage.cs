@@ -132,7 +132,7 @@ namespace Wayfinder.Views
 
         public static async Task<List<Facility>> GetFacilityData()
         {
-            return await HttpClientService.Get<List<Facility>>("https://mobile.hospital.example/Wayfinder/GetFacilities", "application/json");
+            return await HttpClientService.Get<List<Facility>>(HttpClientService.ApiUrl("https://mobile.hospital.example/Wayfinder/GetFacilities"), "application/json");
         }
     }
 

@@ -1,0 +1,58 @@
+using System.Linq;
+using AndroidHost;
+using UniversalBeacon.Library;
+using UniversalBeacon.Library.Core.Interfaces;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Wayfinder.Tests
+{
+    [Collection("app")]
+    public class StartTests
+    {
+        readonly AppFixture app;
+
+        public StartTests(AppFixture app) => this.app = app;
+
+        [Fact]
+        public void Start_LoadsTheFacilitiesAndOpensHomeWithTheFacilityInTheFlyoutHeader()
+        {
+            app.GoHome();
+
+            var screen = app.Phone.Run("screen");
+
+            Assert.Equal(new[] { "Northgate General Hospital", "Riverside Children's Hospital", "Eastview Clinic" }, App.Facilities.Select(f => f.Name).Distinct());
+            Assert.Contains("page: HomePage", screen);
+            Assert.Contains("flyout header: Northgate General Hospital", screen);
+            Assert.Contains("label: Northgate General Hospital", screen);
+        }
+
+        [Fact]
+        public void Home_ListsTheNewsAndOpensAStoryInTheBrowser()
+        {
+            app.GoHome();
+            var screen = app.Phone.Run("screen");
+            Assert.Contains("item: New imaging centre opens at Northgate", screen);
+            Assert.Contains("item: Visiting hours change this winter", screen);
+
+            var mark = Phone.Log.Length;
+            app.Phone.Run("tap Flu shots available at every clinic");
+
+            app.WaitForLog(mark, "BROWSER https://news.hospital.example/stories/flu-shots");
+        }
+
+        [Fact]
+        public void Sleep_StopsTheBeaconScanner()
+        {
+            var scanner = (AndroidBluetoothPacketProvider)Phone.OnMain(() => DependencyService.Get<IBluetoothPacketProvider>());
+            app.GoHome();
+            app.Phone.Run("tap Indoor Navigation");
+            AppFixture.WaitFor(() => scanner.IsScanning, scanning => scanning, 10, "the scanner to start");
+
+            app.Phone.Run("sleep");
+
+            Assert.False(scanner.IsScanning);
+            app.Phone.Run("resume");
+        }
+    }
+}
