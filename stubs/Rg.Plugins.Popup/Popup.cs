@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using Rg.Plugins.Popup.Animations;
 using Rg.Plugins.Popup.Contracts;
@@ -77,6 +78,8 @@ namespace Rg.Plugins.Popup.Pages
 
         internal async Task ShowAsync()
         {
+            // On the screen the page has its platform, so what it asks of it (alerts) runs.
+            typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, true);
             OnAppearingAnimationBegin();
             await OnAppearingAnimationBeginAsync();
             ((IPageController)this).SendAppearing();

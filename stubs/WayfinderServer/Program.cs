@@ -10,6 +10,7 @@ using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Logging;
 
 namespace WayfinderServer
 {
@@ -23,6 +24,7 @@ namespace WayfinderServer
         public static WebApplication Build(string[] args)
         {
             var builder = WebApplication.CreateBuilder(args);
+            builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
             var dataPath = builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "data.json");
             var app = builder.Build();
 

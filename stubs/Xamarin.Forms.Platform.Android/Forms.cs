@@ -213,9 +213,15 @@ namespace Xamarin.Forms.Platform.Android
             ((IPageController)left)?.SendDisappearing();
             if (page == null)
                 return;
+            EnablePlatform(page);
             CreateRenderers(page);
             ((IPageController)page).SendAppearing();
         }
+
+        /// <summary>A page on the screen has its platform: what it asked of it before (alerts) now runs.</summary>
+        public static void EnablePlatform(VisualElement element) =>
+            typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .SetValue(element, true);
 
         static Page ShownPage(Page page)
         {

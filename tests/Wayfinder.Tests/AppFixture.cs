@@ -29,7 +29,13 @@ namespace Wayfinder.Tests
             server.StartAsync().Wait();
             Environment.SetEnvironmentVariable("WAYFINDER_API_URL", url);
             Phone = Phone.Launch();
+            // The rating prompt opens 6 s after start: the user puts it off, and the tests begin.
+            RatingPrompt = WaitForScreen("popup: RatingPopUpPage", 20);
+            Do("tap Remind Me Later");
         }
+
+        /// <summary>The screen when the rating prompt opened after start.</summary>
+        public string RatingPrompt { get; }
 
         public Phone Phone { get; }
 
@@ -42,6 +48,9 @@ namespace Wayfinder.Tests
             edit(data);
             File.WriteAllText(DataPath, data.ToJsonString());
         }
+
+        /// <summary>A command that must be carried out: tap and type say when there was nothing to act on.</summary>
+        public void Do(string command) => Assert.Equal("", Phone.Run(command));
 
         /// <summary>Waits until the phone's screen shows the text.</summary>
         public string WaitForScreen(string text, int seconds = 10) =>
@@ -69,7 +78,7 @@ namespace Wayfinder.Tests
         public void GoHome()
         {
             AndroidHost.Phone.OnMain(() => PopupNavigation.Instance.PopAllAsync());
-            Phone.Run("tap Home");
+            Do("tap Home");
             WaitForScreen("page: HomePage");
         }
 

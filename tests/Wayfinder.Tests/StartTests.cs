@@ -36,7 +36,7 @@ namespace Wayfinder.Tests
             Assert.Contains("item: Visiting hours change this winter", screen);
 
             var mark = Phone.Log.Length;
-            app.Phone.Run("tap Flu shots available at every clinic");
+            app.Do("tap Flu shots available at every clinic");
 
             app.WaitForLog(mark, "BROWSER https://news.hospital.example/stories/flu-shots");
         }
@@ -46,7 +46,7 @@ namespace Wayfinder.Tests
         {
             var scanner = (AndroidBluetoothPacketProvider)Phone.OnMain(() => DependencyService.Get<IBluetoothPacketProvider>());
             app.GoHome();
-            app.Phone.Run("tap Indoor Navigation");
+            app.Do("tap Indoor Navigation");
             AppFixture.WaitFor(() => scanner.IsScanning, scanning => scanning, 10, "the scanner to start");
 
             app.Phone.Run("sleep");
