@@ -147,7 +147,7 @@ namespace Wayfinder
                 App.FacilityPreference = btn.Text;
 
                 var chosenFacility =
-                    SettingsPage.Facilities.FirstOrDefault(c => c.Name == btn.Text);
+                    App.Facilities.FirstOrDefault(c => c.Name == btn.Text);
                 if (chosenFacility != null)
                 {
                     Application.Current.Properties["SelectedFacilityId"] = chosenFacility.FacilityId;

@@ -119,7 +119,23 @@ namespace AndroidHost
 
         static MapControl MapControl => MapsIndoors.MapControl ?? throw new InvalidOperationException("No map is shown.");
 
+        View flyoutHeader;
+
         Page Popup => PopupNavigation.Instance.PopupStack.LastOrDefault();
+
+        /// <summary>The shell's flyout header, made from its template once, as the flyout shows it.</summary>
+        View FlyoutHeader
+        {
+            get
+            {
+                if (flyoutHeader == null && Application.Current.MainPage is Shell shell && shell.FlyoutHeaderTemplate?.CreateContent() is View header)
+                {
+                    header.BindingContext = shell;
+                    flyoutHeader = header;
+                }
+                return flyoutHeader;
+            }
+        }
 
         Page Shown => Popup ?? Forms.CurrentPage;
 
@@ -128,11 +144,8 @@ namespace AndroidHost
             var screen = new StringBuilder();
             var page = Forms.CurrentPage;
             screen.AppendLine("page: " + (page == null ? "(none)" : page.Title ?? page.GetType().Name) + (page == null || string.IsNullOrEmpty(page.Title) ? "" : " (" + page.GetType().Name + ")"));
-            if (Application.Current.MainPage is Shell shell && shell.FlyoutHeaderTemplate?.CreateContent() is View header)
-            {
-                header.BindingContext = shell;
-                screen.AppendLine("flyout header: " + string.Join(" ", Texts(header)));
-            }
+            if (FlyoutHeader != null)
+                screen.AppendLine("flyout header: " + string.Join(" ", Texts(FlyoutHeader).Take(1)));
             foreach (var item in page?.ToolbarItems ?? Enumerable.Empty<ToolbarItem>())
                 screen.AppendLine("toolbar: " + item.Text);
             if (page != null)
@@ -182,11 +195,15 @@ namespace AndroidHost
                     break;
                 case ItemsView itemsView:
                     foreach (var item in Items(itemsView.ItemsSource))
-                        screen.AppendLine(indent + "item: " + ItemText(itemsView.ItemTemplate, item));
+                        screen.AppendLine(indent + "item: " + ItemText(itemsView, itemsView.ItemTemplate, item));
                     return;
                 case ListView listView:
                     foreach (var item in Items(listView.ItemsSource))
-                        screen.AppendLine(indent + "item: " + ItemText(listView.ItemTemplate, item));
+                        screen.AppendLine(indent + "item: " + ItemText(listView, listView.ItemTemplate, item));
+                    return;
+                case Xamarin.Forms.Maps.Map map:
+                    foreach (var pin in map.Pins)
+                        screen.AppendLine(indent + FormattableString.Invariant($"pin: {pin.Label} ({pin.Position.Latitude},{pin.Position.Longitude})"));
                     return;
             }
             foreach (var child in Children(element))
@@ -195,15 +212,24 @@ namespace AndroidHost
 
         static IEnumerable<object> Items(IEnumerable source) => source?.Cast<object>().ToList() ?? new List<object>();
 
+        /// <summary>An item's views, made from the list's template for the item, inside the list.</summary>
+        static object Realize(Element list, DataTemplate template, object item)
+        {
+            var content = template.CreateContent();
+            if (content is Element element)
+            {
+                element.Parent = list;
+                element.BindingContext = item;
+            }
+            return content;
+        }
+
         /// <summary>An item as its template shows it: the texts of its views.</summary>
-        static string ItemText(DataTemplate template, object item)
+        static string ItemText(Element list, DataTemplate template, object item)
         {
             if (template == null)
                 return item?.ToString();
-            var content = template.CreateContent();
-            if (content is BindableObject bindable)
-                bindable.BindingContext = item;
-            switch (content)
+            switch (Realize(list, template, item))
             {
                 case TextCell cell:
                     return string.Join(" | ", new[] { cell.Text, cell.Detail }.Where(t => !string.IsNullOrEmpty(t)));
@@ -235,7 +261,8 @@ namespace AndroidHost
         string Tap(string target)
         {
             var shown = Shown;
-            var element = (shown.FindByName(target) as Element) ?? All(shown).FirstOrDefault(e =>
+            var header = Popup == null ? FlyoutHeader : null;
+            var element = (shown.FindByName(target) as Element) ?? new Element[] { shown, header }.Where(r => r != null).SelectMany(All).Concat(ItemViews(shown)).FirstOrDefault(e =>
                 e is Button b && b.Text == target || e is Label l && l.Text == target && Tappable(l) != null);
             switch (element)
             {
@@ -248,7 +275,7 @@ namespace AndroidHost
             }
             foreach (var list in All(shown).OfType<ItemsView>())
             {
-                var item = Items(list.ItemsSource).FirstOrDefault(i => ItemText(list.ItemTemplate, i).Contains(target));
+                var item = Items(list.ItemsSource).FirstOrDefault(i => ItemText(list, list.ItemTemplate, i).Contains(target));
                 if (item != null && list is SelectableItemsView selectable)
                 {
                     selectable.SelectedItem = item;
@@ -258,7 +285,7 @@ namespace AndroidHost
             foreach (var list in All(shown).OfType<ListView>())
             {
                 var items = Items(list.ItemsSource).ToList();
-                var index = items.FindIndex(i => ItemText(list.ItemTemplate, i).Contains(target));
+                var index = items.FindIndex(i => ItemText(list, list.ItemTemplate, i).Contains(target));
                 if (index >= 0)
                 {
                     list.NotifyRowTapped(index, null);
@@ -282,6 +309,12 @@ namespace AndroidHost
             }
             return "nothing to tap: " + target;
         }
+
+        /// <summary>The views of each item of the page's collection views, in order.</summary>
+        static IEnumerable<Element> ItemViews(Element page) =>
+            All(page).OfType<ItemsView>().Where(list => list.ItemTemplate != null)
+                .SelectMany(list => Items(list.ItemsSource).Select(item => Realize(list, list.ItemTemplate, item)))
+                .OfType<Element>().SelectMany(All);
 
         static TapGestureRecognizer Tappable(View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
 

@@ -79,7 +79,7 @@ namespace Rg.Plugins.Popup.Pages
         internal async Task ShowAsync()
         {
             // On the screen the page has its platform, so what it asks of it (alerts) runs.
-            typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, true);
+            typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(this, true);
             OnAppearingAnimationBegin();
             await OnAppearingAnimationBeginAsync();
             ((IPageController)this).SendAppearing();

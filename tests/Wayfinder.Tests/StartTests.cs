@@ -21,7 +21,7 @@ namespace Wayfinder.Tests
 
             var screen = app.Phone.Run("screen");
 
-            Assert.Equal(new[] { "Northgate General Hospital", "Riverside Children's Hospital", "Eastview Clinic" }, App.Facilities.Select(f => f.Name).Distinct());
+            Assert.Equal(new[] { "Northgate General Hospital", "DRAVEREX Medicine Children's", "Eastview Clinic" }, App.Facilities.Select(f => f.Name).Distinct());
             Assert.Contains("page: HomePage", screen);
             Assert.Contains("flyout header: Northgate General Hospital", screen);
             Assert.Contains("label: Northgate General Hospital", screen);

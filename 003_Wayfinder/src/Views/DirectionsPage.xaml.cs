@@ -13,6 +13,11 @@ namespace Wayfinder.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class DirectionsPage : ContentPage
     {
+        public DirectionsPage()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Coordinates of the card chosen most recently; they are set only by the selection
         /// handler, which copies them into MapLat and MapLong.
