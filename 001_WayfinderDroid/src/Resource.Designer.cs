@@ -763,6 +763,22 @@ namespace Wayfinder.Droid {
             }
         }
         
+        public partial class Id {
+            
+            // aapt resource value: 0x7f090000
+            public const int map = 2131296256;
+            
+            // aapt resource value: 0x7f090001
+            public const int search_button = 2131296257;
+            
+            static Id() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+            
+            private Id() {
+            }
+        }
+        
         public partial class Layout {
             
             // aapt resource value: 0x7f0b0000
@@ -770,6 +786,9 @@ namespace Wayfinder.Droid {
             
             // aapt resource value: 0x7f0b0001
             public const int Toolbar = 2131427329;
+            
+            // aapt resource value: 0x7f0b0002
+            public const int GoogleMapsLayout = 2131427330;
             
             static Layout() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();

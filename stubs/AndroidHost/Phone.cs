@@ -143,7 +143,7 @@ namespace AndroidHost
         {
             var screen = new StringBuilder();
             var page = Forms.CurrentPage;
-            screen.AppendLine("page: " + (page == null ? "(none)" : page.Title ?? page.GetType().Name) + (page == null || string.IsNullOrEmpty(page.Title) ? "" : " (" + page.GetType().Name + ")"));
+            screen.AppendLine("page: " + (page == null ? "(none)" : string.IsNullOrEmpty(page.Title) ? page.GetType().Name : page.Title + " (" + page.GetType().Name + ")"));
             if (FlyoutHeader != null)
                 screen.AppendLine("flyout header: " + string.Join(" ", Texts(FlyoutHeader).Take(1)));
             foreach (var item in page?.ToolbarItems ?? Enumerable.Empty<ToolbarItem>())
@@ -169,7 +169,7 @@ namespace AndroidHost
                 screen.AppendLine(FormattableString.Invariant($"  blue dot: {position.Point.Lat:0.000000},{position.Point.Lng:0.000000} floor {position.Floor} heading {position.Bearing:0}"));
             var leg = control.DirectionsRenderer?.DrawnLeg;
             if (leg != null)
-                screen.AppendLine(FormattableString.Invariant($"  route leg: {leg.Steps.Sum(s => s.Points.Count)} points to {leg.EndPoint.Lat:0.000000},{leg.EndPoint.Lng:0.000000} floor index {leg.EndPoint.ZIndex}"));
+                screen.AppendLine(FormattableString.Invariant($"  route leg: {leg.Steps.Sum(s => s.Points.Count)} points from {leg.StartLocation.Lat:0.000000},{leg.StartLocation.Lng:0.000000} to {leg.EndPoint.Lat:0.000000},{leg.EndPoint.Lng:0.000000} floor index {leg.EndPoint.ZIndex}"));
             foreach (var marker in control.GoogleMap?.Markers ?? Array.Empty<Android.Gms.Maps.Model.Marker>())
                 screen.AppendLine("  marker: " + marker.Title);
         }
@@ -291,6 +291,12 @@ namespace AndroidHost
                     list.NotifyRowTapped(index, null);
                     return "";
                 }
+            }
+            if (Popup == null && Forms.CurrentPage != null && Forms.Renderers.TryGetValue(Forms.CurrentPage, out var renderer) && renderer is Android.Views.View native)
+            {
+                var view = native.FindViewById(AppResources.GetIdOrZero("Id", target));
+                if (view != null && view.PerformClick())
+                    return "";
             }
             var toolbarItem = Forms.CurrentPage?.ToolbarItems.FirstOrDefault(t => t.Text == target);
             if (toolbarItem != null && Popup == null)

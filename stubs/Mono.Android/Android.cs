@@ -162,10 +162,27 @@ namespace Android.App
         public override Context ApplicationContext => this;
     }
 
+    [Register("android/app/Fragment", DoNotGenerateAcw = true)]
+    public class Fragment : Java.Lang.Object
+    {
+        public Android.Views.View View { get; internal set; }
+    }
+
+    public sealed class FragmentManager : Java.Lang.Object
+    {
+        readonly Dictionary<int, Fragment> fragments = new Dictionary<int, Fragment>();
+
+        internal void Add(int id, Fragment fragment) => fragments[id] = fragment;
+
+        public Fragment FindFragmentById(int id) => fragments.TryGetValue(id, out var fragment) ? fragment : null;
+    }
+
     [Register("android/app/Activity", DoNotGenerateAcw = true)]
     public class Activity : Context
     {
         public Intent Intent { get; set; }
+
+        public FragmentManager FragmentManager { get; } = new FragmentManager();
 
         public int ThemeResourceId { get; private set; }
 

@@ -146,7 +146,7 @@ namespace Java.Interop
             }
         }
 
-        static Type ManagedType(string className)
+        internal static Type ManagedType(string className)
         {
             lock (gate)
             {

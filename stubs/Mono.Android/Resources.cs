@@ -25,16 +25,24 @@ namespace Android.Content.Res
                 .Select(e => (string)e.Attribute(XName.Get("name", "http://schemas.android.com/apk/res/android"))).ToList();
 
         /// <summary>The resource's name from the app's generated Resource class, e.g. ("Color", id).</summary>
-        public static string GetName(string type, int id)
-        {
-            var field = AppDomain.CurrentDomain.GetAssemblies()
+        public static string GetName(string type, int id) =>
+            Ids(type).FirstOrDefault(f => (int)f.GetRawConstantValue() == id)?.Name ?? throw new NotFoundException(type + " 0x" + id.ToString("x"));
+
+        /// <summary>The id of a resource of the app's generated Resource class, e.g. ("Id", "map").</summary>
+        public static int GetId(string type, string name) =>
+            (int)(Ids(type).FirstOrDefault(f => f.Name == name) ?? throw new NotFoundException(type + " " + name)).GetRawConstantValue();
+
+        /// <summary>The id of that name, or 0 (no view has it) when the app has none.</summary>
+        public static int GetIdOrZero(string type, string name) =>
+            (int?)Ids(type).FirstOrDefault(f => f.Name == name)?.GetRawConstantValue() ?? 0;
+
+        static IEnumerable<FieldInfo> Ids(string type) =>
+            AppDomain.CurrentDomain.GetAssemblies()
                 .Select(a => a.GetTypes().FirstOrDefault(t => t.Name == "Resource" && t.GetNestedType(type) != null))
                 .FirstOrDefault(t => t != null)?
                 .GetNestedType(type)
                 .GetFields(BindingFlags.Public | BindingFlags.Static)
-                .FirstOrDefault(f => f.IsLiteral && (int)f.GetRawConstantValue() == id);
-            return field?.Name ?? throw new NotFoundException(type + " 0x" + id.ToString("x"));
-        }
+                .Where(f => f.IsLiteral) ?? Enumerable.Empty<FieldInfo>();
 
         /// <summary>A colour of values/colors.xml as an ARGB int.</summary>
         public static int GetColor(int id)

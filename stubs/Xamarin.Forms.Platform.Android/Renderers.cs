@@ -25,6 +25,29 @@ namespace Xamarin.Forms.Platform.Android
         void SetElement(VisualElement element);
     }
 
+    /// <summary>A page's native view: the views a custom page renderer adds.</summary>
+    public class PageRenderer : global::Android.Views.ViewGroup, IVisualElementRenderer
+    {
+        public PageRenderer(Context context) : base(context)
+        {
+        }
+
+        public Page Element { get; private set; }
+
+        VisualElement IVisualElementRenderer.Element => Element;
+
+        public void SetElement(VisualElement element)
+        {
+            var oldElement = Element;
+            Element = (Page)element;
+            OnElementChanged(new ElementChangedEventArgs<Page>(oldElement, Element));
+        }
+
+        protected virtual void OnElementChanged(ElementChangedEventArgs<Page> e)
+        {
+        }
+    }
+
     public abstract class ViewRenderer<TView, TNativeView> : global::Android.Views.View, IVisualElementRenderer
         where TView : View
         where TNativeView : global::Android.Views.View

@@ -160,18 +160,16 @@ namespace Android.Gms.Maps
     }
 
     /// <summary>The fragment that holds the map; its map is made when first asked for.</summary>
-    public class MapFragment : Java.Lang.Object
+    [Android.Runtime.Register("com/google/android/gms/maps/MapFragment", DoNotGenerateAcw = true)]
+    public class MapFragment : Android.App.Fragment
     {
         GoogleMap map;
 
-        public MapFragment(Android.Views.View view) => View = view;
-
-        public Android.Views.View View { get; }
-
+        /// <summary>The callback runs on the main thread once the map is ready, after what runs there now.</summary>
         public void GetMapAsync(IOnMapReadyCallback callback)
         {
             map ??= new GoogleMap();
-            callback.OnMapReady(map);
+            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => callback.OnMapReady(map));
         }
     }
 }

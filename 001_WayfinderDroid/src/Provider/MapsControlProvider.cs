@@ -446,7 +446,7 @@ namespace Wayfinder.Droid.Provider
                         ClearRoute();
                         MainThread.BeginInvokeOnMainThread(async () =>
                         {
-                            await MenuPage.RootPage.DisplayAlert("Alert", "Route unavailable...", "OK");
+                            await Application.Current.MainPage.DisplayAlert("Alert", "Route unavailable...", "OK");
                         });
                         return;
                     }

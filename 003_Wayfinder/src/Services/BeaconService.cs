@@ -345,12 +345,13 @@ namespace Wayfinder.Services
                                     prefetchFailure.LasHitBeaconId = LastBeaconWatcherHit.BeaconWatcherId;
                                 }
 
-                                // This switches to the directions page only on the first real hit
-                                // since start, when the previous id is still the 0 marker, and
-                                // never for a transition beacon.
+                                // This switches the older menu to the directions page only on the
+                                // first real hit since start, when the previous id is still the 0
+                                // marker, and never for a transition beacon. The Shell app builds no
+                                // such menu.
                                 if (LastBeaconWatcherHit.UrlId == 0 && !currentBeaconWatcher.IsTransitionBeacon)
                                 {
-                                    MenuPage.MainMenu.SetPage(MenuPage.MenuPageId.Directions);
+                                    MenuPage.MainMenu?.SetPage(MenuPage.MenuPageId.Directions);
                                 }
 
                                 LastBeaconWatcherHit = currentBeaconWatcher;

@@ -164,6 +164,7 @@ namespace Wayfinder.Views
                 if (SelectedFacility != null)
                 {
                     Application.Current.Properties["SelectedFacilityId"] = SelectedFacility.FacilityId;
+                    _mapUiService.SetMapApiKey(SelectedFacility.MapsIndoorsAPIKey);
                 }
                 
                 if (SelectedFacility != null)

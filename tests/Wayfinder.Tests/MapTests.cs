@@ -1,0 +1,160 @@
+using System;
+using System.Linq;
+using AndroidHost;
+using UniversalBeacon.Library;
+using UniversalBeacon.Library.Core.Interfaces;
+using Wayfinder.Services;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Wayfinder.Tests
+{
+    [Collection("app")]
+    public class MapTests
+    {
+        readonly AppFixture app;
+
+        public MapTests(AppFixture app) => this.app = app;
+
+        AndroidBluetoothPacketProvider Scanner => (AndroidBluetoothPacketProvider)Phone.OnMain(() => DependencyService.Get<IBluetoothPacketProvider>());
+
+        /// <summary>The map page with the beacon plan loaded and the scanner on, and no route drawn.</summary>
+        string OpenMap()
+        {
+            app.GoHome();
+            app.Do("tap Indoor Navigation");
+            AppFixture.WaitFor(() => Scanner.IsScanning, scanning => scanning, 10, "the scanner to start");
+            var screen = app.WaitForScreen("blue dot:");
+            if (screen.Contains("toolbar: EXIT"))
+                app.Do("tap EXIT");
+            return app.WaitForScreen("map: floor");
+        }
+
+        /// <summary>Packets from one beacon, close by, until the pin drops on it.</summary>
+        string DropPinAt(int urlId, string position)
+        {
+            // The same beacon never drops the pin twice in a row: a neighbour's comes first.
+            if (BeaconService.LastBeaconWatcherHit.UrlId == urlId)
+                DropPinAt(urlId == 103 ? 104 : 103, urlId == 103 ? "39.652560,-79.957800" : "39.652560,-79.957900");
+
+            return AppFixture.WaitFor(() =>
+            {
+                app.Do("beacon " + urlId + " -55");
+                return app.Phone.Run("screen");
+            }, screen => screen.Contains("blue dot: " + position), 10, "the pin at beacon " + urlId);
+        }
+
+        [Fact]
+        public void MapLoad_LoadsTheBeaconPlanAndScans_OrShowsTheInternetPopupWithoutTheServer()
+        {
+            var screen = OpenMap();
+            Assert.Equal(new[] { 0, 101, 102, 103, 104, 105 }, BeaconService.MyBeaconWatchers.Select(b => b.UrlId));
+            Assert.Contains("marker: Radiology", screen);
+
+            app.Do("sleep");
+            app.Do("resume");
+            var apiUrl = Environment.GetEnvironmentVariable("WAYFINDER_API_URL");
+            try
+            {
+                Environment.SetEnvironmentVariable("WAYFINDER_API_URL", "http://127.0.0.1:1");
+                app.GoHome();
+                app.Do("tap Indoor Navigation");
+                app.WaitForScreen("popup: InternetPopUpPage");
+                Assert.False(Scanner.IsScanning);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WAYFINDER_API_URL", apiUrl);
+            }
+            app.Do("tap InternetPopUpButton");
+            OpenMap();
+        }
+
+        [Fact]
+        public void Beacons_DropThePinTurnTheHeadingToThePredictedBeaconAndReportAMiss()
+        {
+            OpenMap();
+            DropPinAt(104, "39.652560,-79.957800");
+            DropPinAt(103, "39.652560,-79.957900");
+
+            // Coming to 102 from 103, the plan predicts 101, to the west.
+            var screen = DropPinAt(102, "39.652560,-79.958000");
+            Assert.Contains("heading 270", screen);
+            Assert.Equal(16, BeaconService.BeaconHeadingRoute.Count);
+
+            // 104 straight after 102 is no prediction of the plan: the server hears of it.
+            var failures = WayfinderServer.Program.PrefetchFailures.Count;
+            DropPinAt(104, "39.652560,-79.957800");
+            var failure = AppFixture.WaitFor(() => WayfinderServer.Program.PrefetchFailures.Skip(failures).LastOrDefault(), f => f != null, 10, "the prefetch failure");
+            Assert.Equal("{\"HitBaconId\":5,\"LasHitBeaconId\":3}", failure.ToJsonString());
+        }
+
+        [Fact]
+        public void SearchAndRoute_DrawsTheLegForTheFloorShownAndExitClearsIt()
+        {
+            OpenMap();
+            DropPinAt(101, "39.652560,-79.958100");
+            app.Do("tap search_button");
+            app.WaitForScreen("popup: MapSearchBox");
+
+            app.Do("type MapSearchBar diol");
+            app.WaitForScreen("item: Cardiology | Main | Floor: 2");
+            app.Do("tap Cardiology");
+
+            var screen = app.WaitForScreen("points from 39.652560,-79.958100 to 39.652700,-79.957900 floor index 0");
+            Assert.Contains("page: Go to floor 2 (GoogleMapsPage)", screen);
+            Assert.Contains("toolbar: EXIT", screen);
+
+            app.Do("tap EXIT");
+            screen = app.WaitForScreen("page: GoogleMapsPage");
+            Assert.DoesNotContain("route leg:", screen);
+            Assert.DoesNotContain("toolbar: EXIT", screen);
+        }
+
+        [Fact]
+        public void Reroute_WhenTheUserLeavesTheLeg()
+        {
+            OpenMap();
+            DropPinAt(101, "39.652560,-79.958100");
+            app.Do("marker Radiology");
+            app.WaitForScreen("from 39.652560,-79.958100 to 39.652560,-79.957600 floor index 0");
+
+            DropPinAt(105, "39.653100,-79.958000");
+
+            var screen = app.WaitForScreen("from 39.653100,-79.958000 to 39.652560,-79.957600 floor index 0");
+            Assert.Contains("page: Follow highlighted route...", screen);
+            app.Do("tap EXIT");
+        }
+
+        [Fact]
+        public void LongPress_YesMovesTheBlueDotAndNoLeavesIt()
+        {
+            OpenMap();
+            app.Do("longpress 39.6524 -79.958");
+            app.WaitForScreen("popup: MapLongPressPopUpPage");
+            app.Do("tap No");
+            Assert.DoesNotContain("blue dot: 39.652400,-79.958000", app.WaitForScreen("page: GoogleMapsPage"));
+
+            app.Do("longpress 39.6524 -79.958");
+            app.WaitForScreen("popup: MapLongPressPopUpPage");
+            app.Do("tap Yes");
+            app.WaitForScreen("blue dot: 39.652400,-79.958000");
+        }
+
+        [Fact]
+        public void FloorChange_ShowsThatFloorsLegOfTheRoute()
+        {
+            OpenMap();
+            DropPinAt(101, "39.652560,-79.958100");
+            app.Do("floor 10");
+            app.Do("marker Pediatrics");
+            app.WaitForScreen("page: Go to floor 2");
+
+            app.Do("floor 10");
+
+            var screen = app.WaitForScreen("points from 39.652700,-79.957900 to 39.652750,-79.958100 floor index 10");
+            Assert.Contains("page: Follow highlighted route...", screen);
+            app.Do("tap EXIT");
+        }
+    }
+}
