@@ -44,6 +44,7 @@ namespace AndroidHost
             Console.SetOut(Log.Tee(Console.Out));
             AppResources.Directory = Path.Combine(AppContext.BaseDirectory, "Resources");
             AppResources.ManifestPath = Path.Combine(AppContext.BaseDirectory, "Properties", "AndroidManifest.xml");
+            MotionDna.MotionDnaJavaSide.Register();
             var launcher = Assembly.Load("Wayfinder.Droid").GetTypes()
                 .Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
             var phone = OnMain(() =>
@@ -102,6 +103,7 @@ namespace AndroidHost
                 case "type": output = OnMain(() => Type(words[1], string.Join(' ', words.Skip(2)))); break;
                 case "back": output = OnMain(Back); break;
                 case "beacon": AndroidBluetoothPacketProvider.Receive(int.Parse(words[1]), short.Parse(words[2])); output = ""; break;
+                case "walk": MotionDna.MotionDnaJavaSide.StepForward(); output = ""; break;
                 case "longpress": output = OnMain(() => MapControl.LongClick(new LatLng(Number(words[1]), Number(words[2]))) ? "" : "no map"); break;
                 case "floor": output = OnMain(() => { MapControl.SelectFloor(int.Parse(words[1])); return ""; }); break;
                 case "marker": output = OnMain(() => MapControl.ClickMarker(rest) ? "" : "no marker " + rest); break;

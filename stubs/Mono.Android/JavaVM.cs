@@ -96,7 +96,7 @@ namespace Java.Interop
                 staticFields[className + "." + name] = value;
         }
 
-        internal static object GetStaticField(string className, string name)
+        public static object GetStaticField(string className, string name)
         {
             lock (gate)
                 return staticFields.TryGetValue(className + "." + name, out var value) ? value : null;
@@ -118,6 +118,25 @@ namespace Java.Interop
                     throw new MissingMethodException(declaringClass, nameAndSignature);
             }
             return implementation(self, args);
+        }
+
+        /// <summary>
+        /// Java calls a method of an object whose class is managed (a listener the app handed in):
+        /// the managed method registered under that Java name and signature runs, with each Java
+        /// argument handed over as its managed peer.
+        /// </summary>
+        public static void CallPeer(IntPtr self, string name, string signature, params object[] args)
+        {
+            var peer = Get(self).Peer ?? throw new InvalidOperationException("No managed peer for 0x" + self.ToString("x"));
+            var method = peer.GetType().GetInterfaces().SelectMany(i => i.GetMethods())
+                .Concat(peer.GetType().GetMethods())
+                .FirstOrDefault(m => m.GetCustomAttribute<RegisterAttribute>() is RegisterAttribute r && r.Name == name && r.Signature == signature)
+                ?? throw new MissingMethodException(peer.GetType().FullName, name + signature);
+            var parameters = method.GetParameters();
+            var managedArgs = args.Select((arg, i) => parameters[i].ParameterType == typeof(string) ? GetString((IntPtr)arg)
+                : arg is IntPtr handle ? typeof(JavaVM).GetMethod(nameof(GetPeer)).MakeGenericMethod(parameters[i].ParameterType).Invoke(null, new object[] { handle })
+                : arg).ToArray();
+            method.Invoke(peer, managedArgs);
         }
 
         internal static void SetPeer(IntPtr handle, Java.Lang.Object peer)

@@ -156,5 +156,44 @@ namespace Wayfinder.Tests
             Assert.Contains("page: Follow highlighted route...", screen);
             app.Do("tap EXIT");
         }
+
+        [Fact]
+        public void Walking_MovesTheBlueDotAlongTheHeadingPathUnlessMovementIsPaused()
+        {
+            OpenMap();
+            DropPinAt(101, "39.652560,-79.958100");
+            DropPinAt(102, "39.652560,-79.958000");
+            var next = BeaconService.BeaconHeadingRoute[1];
+
+            app.Do("walk");
+
+            AppFixture.WaitFor(() => BeaconService.UserCurrentLocation.Longitude, longitude => Math.Abs(longitude - next.Longitude) < 1e-6, 5, "the dot at the next point");
+            app.WaitForScreen(FormattableString.Invariant($"blue dot: 39.652560,{next.Longitude:0.000000}"));
+
+            System.Threading.Thread.Sleep(200);
+            var stoodAt = BeaconService.UserCurrentLocation.Longitude;
+            BeaconService.IsMovementPaused = true;
+            try
+            {
+                app.Do("walk");
+                System.Threading.Thread.Sleep(500);
+                Assert.Equal(stoodAt, BeaconService.UserCurrentLocation.Longitude);
+            }
+            finally
+            {
+                BeaconService.IsMovementPaused = false;
+            }
+        }
+
+        [Fact]
+        public void MotionDna_ReadsBackItsClassifierThroughTheBinding()
+        {
+            OpenMap();
+
+            var handed = MotionDna.MotionDnaJavaSide.StepForward();
+
+            var motionDna = Java.Lang.Object.GetObject<Com.Fenvano.Motiondnaapi.MotionDna>(Assert.Single(handed), Android.Runtime.JniHandleOwnership.DoNotTransfer);
+            Assert.Equal("walkingForward", motionDna.Classifiers["motion"].Prediction.Label);
+        }
     }
 }

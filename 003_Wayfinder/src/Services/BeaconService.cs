@@ -693,10 +693,8 @@ namespace Wayfinder.Services
 
                             AddNewSmoothingPoints(routeList);
 
-                            if (BlueDotAnimationThread != null)
-                            {
-                                BlueDotAnimationThread.Start();
-                            }
+                            BlueDotAnimationThread = new System.Threading.Thread(SmoothDotAsync);
+                            BlueDotAnimationThread.Start();
                         }
                         else
                         {
