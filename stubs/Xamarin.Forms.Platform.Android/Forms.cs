@@ -219,7 +219,7 @@ namespace Xamarin.Forms.Platform.Android
         }
 
         /// <summary>A page on the screen has its platform: what it asked of it before (alerts) now runs.</summary>
-        public static void EnablePlatform(VisualElement element) =>
+        static void EnablePlatform(VisualElement element) =>
             typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .SetValue(element, true);
 
