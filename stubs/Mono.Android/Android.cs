@@ -106,13 +106,6 @@ namespace Android.Content
             name == NotificationService ? Android.App.NotificationManager.Instance : null;
     }
 
-    [Flags]
-    public enum ActivityFlags
-    {
-        SingleTop = 0x20000000,
-        ClearTop = 0x4000000
-    }
-
     [Register("android/content/Intent", DoNotGenerateAcw = true)]
     public class Intent : Java.Lang.Object
     {
@@ -123,18 +116,10 @@ namespace Android.Content
 
         public Bundle Extras { get; private set; }
 
-        public ActivityFlags Flags { get; private set; }
-
         public Intent PutExtra(string name, string value)
         {
             Extras ??= new Bundle();
             Extras.PutString(name, value);
-            return this;
-        }
-
-        public Intent AddFlags(ActivityFlags flags)
-        {
-            Flags |= flags;
             return this;
         }
     }
@@ -289,8 +274,6 @@ namespace Android.App
             public Builder SetContentTitle(string title) { notification.Title = title; return this; }
             public Builder SetContentText(string text) { notification.Text = text; return this; }
             public Builder SetContentIntent(PendingIntent intent) { notification.ContentIntent = intent; return this; }
-            public Builder SetSmallIcon(int icon) => this;
-            public Builder SetAutoCancel(bool autoCancel) => this;
             public Notification Build() => notification;
         }
     }

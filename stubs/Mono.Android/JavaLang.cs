@@ -68,8 +68,6 @@ namespace Java.Lang
         internal Double(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
-
-        public double DoubleValue() => (double)JavaVM.Get(Handle).Value;
     }
 
     [Register("java/lang/Enum", DoNotGenerateAcw = true)]
