@@ -73,17 +73,6 @@ namespace Com.Fenvano.Motiondnaapi {
 			}
 		}
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.fenvano.motiondnaapi']/class[@name='MotionDnaSDK']/method[@name='stop' and count(parameter)=0]"
-		[Register ("stop", "()V", "")]
-		public unsafe void Stop ()
-		{
-			const string __id = "stop.()V";
-			try {
-				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, null);
-			} finally {
-			}
-		}
-
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.fenvano.motiondnaapi']/class[@name='MotionDnaSDK.Status']"
 		[global::Android.Runtime.Register ("com/fenvano/motiondnaapi/MotionDnaSDK$Status", DoNotGenerateAcw=true)]
 		public sealed class Status : global::Java.Lang.Enum {
@@ -115,21 +104,6 @@ namespace Com.Fenvano.Motiondnaapi {
 			internal Status (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 			static readonly JniPeerMembers _members = new XAPeerMembers ("com/fenvano/motiondnaapi/MotionDnaSDK$Status", typeof (Status));
-
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.fenvano.motiondnaapi']/class[@name='MotionDnaSDK.Status']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-			[Register ("valueOf", "(Ljava/lang/String;)Lcom/fenvano/motiondnaapi/MotionDnaSDK$Status;", "")]
-			public static unsafe global::Com.Fenvano.Motiondnaapi.MotionDnaSDK.Status ValueOf (string p0)
-			{
-				IntPtr native_p0 = JNIEnv.NewString (p0);
-				try {
-					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue (native_p0);
-					JniObjectReference __result = _members.StaticMethods.InvokeObjectMethod ("valueOf.(Ljava/lang/String;)Lcom/fenvano/motiondnaapi/MotionDnaSDK$Status;", __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Fenvano.Motiondnaapi.MotionDnaSDK.Status> (__result.Handle, JniHandleOwnership.TransferLocalRef);
-				} finally {
-					JNIEnv.DeleteLocalRef (native_p0);
-				}
-			}
 		}
 	}
 

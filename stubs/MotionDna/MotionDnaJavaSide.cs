@@ -1,10 +1,9 @@
-// Stand-in for the MotionDNA SDK's Java side (the jar the binding wraps) and the phone's motion
-// sensors. Registered into the JNI stand-in: a MotionDnaSDK object keeps its listener; once
-// started, each step forward the sensors report becomes a MotionDna whose "motion" classifier
-// predicts "walkingForward", handed to the listener's receiveMotionDna.
+// Stand-in for the MotionDNA SDK's Java side (the jar the binding wraps), the licence server
+// behind its developer-key check, and the phone's motion sensors. Registered into the JNI
+// stand-in. The licence server refuses every key: start keeps the SDK stopped and reports the
+// refusal (AUTHENTICATION_FAILED, "Developer key refused") through the listener's reportStatus,
+// writing it to the device log as it does, so a step the sensors report hands on no motion.
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using Java.Interop;
 
 namespace MotionDna
@@ -13,10 +12,10 @@ namespace MotionDna
     {
         const string Sdk = "com/fenvano/motiondnaapi/MotionDnaSDK";
         const string Status = "com/fenvano/motiondnaapi/MotionDnaSDK$Status";
-        const string MotionDnaClass = "com/fenvano/motiondnaapi/MotionDna";
         const string Listener = "Lcom/fenvano/motiondnaapi/MotionDnaSDKListener;";
+        const string Refused = "AUTHENTICATION_FAILED";
+        const string RefusalMessage = "Developer key refused";
 
-        static readonly List<IntPtr> started = new List<IntPtr>();
         static bool registered;
 
         /// <summary>Loads the SDK's classes into the Java side, as the app's package does on a phone.</summary>
@@ -25,7 +24,7 @@ namespace MotionDna
             if (registered)
                 return;
             registered = true;
-            JavaVM.RegisterEnum(Status, "STARTED", "STOPPED");
+            JavaVM.RegisterEnum(Status, Refused);
             JavaVM.RegisterMethod(Sdk, "<init>.(Landroid/content/Context;" + Listener + ")V", (self, args) =>
             {
                 JavaVM.Get(self).Fields["listener"] = args[1];
@@ -33,46 +32,20 @@ namespace MotionDna
             });
             JavaVM.RegisterMethod(Sdk, "start.(Ljava/lang/String;)V", (self, args) =>
             {
-                lock (started)
-                    started.Add(self);
-                ReportStatus(self, "STARTED");
+                Console.WriteLine("MotionDnaSDK reportStatus " + Refused + ": " + RefusalMessage);
+                JavaVM.CallPeer((IntPtr)JavaVM.Get(self).Fields["listener"], "reportStatus", "(Lcom/fenvano/motiondnaapi/MotionDnaSDK$Status;Ljava/lang/String;)V",
+                    JavaVM.GetStaticField(Status, Refused), JavaVM.NewString(RefusalMessage));
                 return null;
             });
-            JavaVM.RegisterMethod(Sdk, "stop.()V", (self, args) =>
-            {
-                lock (started)
-                    started.Remove(self);
-                ReportStatus(self, "STOPPED");
-                return null;
-            });
-            JavaVM.RegisterMethod(MotionDnaClass, "getClassifiers.()Ljava/util/HashMap;", (self, args) => JavaVM.Get(self).Fields["classifiers"]);
+            JavaVM.RegisterMethod("com/fenvano/motiondnaapi/MotionDna", "getClassifiers.()Ljava/util/HashMap;", (self, args) => JavaVM.Get(self).Fields["classifiers"]);
         }
 
-        static void ReportStatus(IntPtr sdk, string status) =>
-            JavaVM.CallPeer((IntPtr)JavaVM.Get(sdk).Fields["listener"], "reportStatus", "(Lcom/fenvano/motiondnaapi/MotionDnaSDK$Status;Ljava/lang/String;)V",
-                JavaVM.GetStaticField(Status, status), JavaVM.NewString("MotionDNA " + status.ToLowerInvariant()));
-
         /// <summary>
-        /// The motion sensors report a step forward: every started SDK hands its listener a new
-        /// MotionDna. Returns the MotionDna objects handed on.
+        /// The motion sensors report a step forward. Only a started SDK hands its listener a
+        /// MotionDna, and every key is refused, so no motion is handed on.
         /// </summary>
-        public static IReadOnlyList<IntPtr> StepForward()
+        public static void StepForward()
         {
-            IntPtr[] sdks;
-            lock (started)
-                sdks = started.ToArray();
-            return sdks.Select(sdk =>
-            {
-                var prediction = JavaVM.NewObject(MotionDnaClass + "$Prediction");
-                JavaVM.Get(prediction).Fields["label"] = JavaVM.NewString("walkingForward");
-                JavaVM.Get(prediction).Fields["confidence"] = JavaVM.NewObject("java/lang/Double", 1.0);
-                var classifier = JavaVM.NewObject(MotionDnaClass + "$Classifier");
-                JavaVM.Get(classifier).Fields["prediction"] = prediction;
-                var motionDna = JavaVM.NewObject(MotionDnaClass);
-                JavaVM.Get(motionDna).Fields["classifiers"] = JavaVM.NewObject("java/util/HashMap", new Dictionary<object, IntPtr> { ["motion"] = classifier });
-                JavaVM.CallPeer((IntPtr)JavaVM.Get(sdk).Fields["listener"], "receiveMotionDna", "(Lcom/fenvano/motiondnaapi/MotionDna;)V", motionDna);
-                return motionDna;
-            }).ToList();
         }
     }
 }

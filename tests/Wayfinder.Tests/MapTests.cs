@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using AndroidHost;
+using Java.Interop;
 using UniversalBeacon.Library;
 using UniversalBeacon.Library.Core.Interfaces;
 using Wayfinder.Services;
@@ -157,25 +159,45 @@ namespace Wayfinder.Tests
             app.Do("tap EXIT");
         }
 
-        [Fact]
-        public void Walking_MovesTheBlueDotAlongTheHeadingPathUnlessMovementIsPaused()
+        /// <summary>A MotionDna whose "motion" classifier predicts walking forward, made as the SDK's Java side makes it.</summary>
+        static Com.Fenvano.Motiondnaapi.MotionDna WalkingForward()
         {
+            const string motionDnaClass = "com/fenvano/motiondnaapi/MotionDna";
+            var prediction = JavaVM.NewObject(motionDnaClass + "$Prediction");
+            JavaVM.Get(prediction).Fields["label"] = JavaVM.NewString("walkingForward");
+            var classifier = JavaVM.NewObject(motionDnaClass + "$Classifier");
+            JavaVM.Get(classifier).Fields["prediction"] = prediction;
+            var motionDna = JavaVM.NewObject(motionDnaClass);
+            JavaVM.Get(motionDna).Fields["classifiers"] = JavaVM.NewObject("java/util/HashMap", new Dictionary<object, IntPtr> { ["motion"] = classifier });
+            return Java.Lang.Object.GetObject<Com.Fenvano.Motiondnaapi.MotionDna>(motionDna, Android.Runtime.JniHandleOwnership.DoNotTransfer);
+        }
+
+        [Fact]
+        public void Walking_IsRefusedAtTheKeyCheck_BehindItAStepMovesTheBlueDotUnlessMovementIsPaused()
+        {
+            Assert.Contains("MotionDnaSDK reportStatus AUTHENTICATION_FAILED: Developer key refused", Phone.Log.Since(0));
             OpenMap();
             DropPinAt(101, "39.652560,-79.958100");
             DropPinAt(102, "39.652560,-79.958000");
             var next = BeaconService.BeaconHeadingRoute[1];
+            System.Threading.Thread.Sleep(200);
+            var stoodAt = BeaconService.UserCurrentLocation.Longitude;
 
             app.Do("walk");
+            System.Threading.Thread.Sleep(500);
+            Assert.Equal(stoodAt, BeaconService.UserCurrentLocation.Longitude);
 
+            var listener = (Com.Fenvano.Motiondnaapi.IMotionDnaSDKListener)app.Phone.Activity;
+            listener.ReceiveMotionDna(WalkingForward());
             AppFixture.WaitFor(() => BeaconService.UserCurrentLocation.Longitude, longitude => Math.Abs(longitude - next.Longitude) < 1e-6, 5, "the dot at the next point");
             app.WaitForScreen(FormattableString.Invariant($"blue dot: 39.652560,{next.Longitude:0.000000}"));
 
             System.Threading.Thread.Sleep(200);
-            var stoodAt = BeaconService.UserCurrentLocation.Longitude;
+            stoodAt = BeaconService.UserCurrentLocation.Longitude;
             BeaconService.IsMovementPaused = true;
             try
             {
-                app.Do("walk");
+                listener.ReceiveMotionDna(WalkingForward());
                 System.Threading.Thread.Sleep(500);
                 Assert.Equal(stoodAt, BeaconService.UserCurrentLocation.Longitude);
             }
@@ -183,17 +205,6 @@ namespace Wayfinder.Tests
             {
                 BeaconService.IsMovementPaused = false;
             }
-        }
-
-        [Fact]
-        public void MotionDna_ReadsBackItsClassifierThroughTheBinding()
-        {
-            OpenMap();
-
-            var handed = MotionDna.MotionDnaJavaSide.StepForward();
-
-            var motionDna = Java.Lang.Object.GetObject<Com.Fenvano.Motiondnaapi.MotionDna>(Assert.Single(handed), Android.Runtime.JniHandleOwnership.DoNotTransfer);
-            Assert.Equal("walkingForward", motionDna.Classifiers["motion"].Prediction.Label);
         }
     }
 }
