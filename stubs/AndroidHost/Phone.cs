@@ -107,7 +107,7 @@ namespace AndroidHost
                 case "longpress": output = OnMain(() => MapControl.LongClick(new LatLng(Number(words[1]), Number(words[2]))) ? "" : "no map"); break;
                 case "floor": output = OnMain(() => { MapControl.SelectFloor(int.Parse(words[1])); return ""; }); break;
                 case "marker": output = OnMain(() => MapControl.ClickMarker(rest) ? "" : "no marker " + rest); break;
-                case "notification": output = OnMain(TapNotification); break;
+                case "notification": output = OnMain(() => TapNotification(rest)); break;
                 case "sleep": output = OnMain(() => { instrumentation.CallActivityOnPause(Activity); return ""; }); break;
                 case "resume": output = OnMain(() => { instrumentation.CallActivityOnResume(Activity); return ""; }); break;
                 case "wait": Thread.Sleep(TimeSpan.FromSeconds(Number(words[1]))); output = ""; break;
@@ -352,13 +352,13 @@ namespace AndroidHost
             return "the app went to the background";
         }
 
-        /// <summary>Taps the newest notification: its intent goes to the activity on top.</summary>
-        string TapNotification()
+        /// <summary>Taps the newest notification shown as "title: text": its intent goes to the activity on top.</summary>
+        string TapNotification(string shownAs)
         {
             var manager = (NotificationManager)Activity.GetSystemService(Context.NotificationService);
-            var notification = manager.Shown.LastOrDefault();
+            var notification = manager.Shown.LastOrDefault(n => n.Title + ": " + n.Text == shownAs);
             if (notification == null)
-                return "no notification";
+                return "no notification " + shownAs;
             instrumentation.CallActivityOnNewIntent(Activity, notification.ContentIntent.Intent);
             return "";
         }

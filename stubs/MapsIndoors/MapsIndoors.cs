@@ -17,14 +17,6 @@ namespace MapsIndoorsAndroid.Errors
 {
     public sealed class MIError : Java.Lang.Object
     {
-        public MIError(int code, string message)
-        {
-            Code = code;
-            Message = message;
-        }
-
-        public int Code { get; }
-        public string Message { get; }
     }
 }
 
@@ -77,7 +69,6 @@ namespace MapsIndoorsAndroid
     /// <summary>A venue as the MapsIndoors cloud serves it.</summary>
     public sealed class Venue
     {
-        public string Name { get; set; }
         public string Building { get; set; }
         public double ElevatorLat { get; set; }
         public double ElevatorLng { get; set; }
@@ -194,53 +185,34 @@ namespace MapsIndoorsAndroid
 
     public sealed class LocationDisplayRule : Java.Lang.Object
     {
-        LocationDisplayRule(string name) => Name = name;
-
-        public string Name { get; }
-        public int IconResourceId { get; private set; }
-        public bool ShowLabel { get; private set; }
-        public string Label { get; private set; }
-
         public sealed class Builder : Java.Lang.Object
         {
-            readonly LocationDisplayRule rule;
-
-            public Builder(string name) => rule = new LocationDisplayRule(name);
-
-            public Builder SetVectorDrawableIcon(int resourceId, int width, int height)
+            public Builder(string name)
             {
-                rule.IconResourceId = resourceId;
-                return this;
             }
 
-            public Builder SetShowLabel(bool show)
-            {
-                rule.ShowLabel = show;
-                return this;
-            }
+            public Builder SetVectorDrawableIcon(int resourceId, int width, int height) => this;
 
-            public Builder SetLabel(string label)
-            {
-                rule.Label = label;
-                return this;
-            }
+            public Builder SetShowLabel(bool show) => this;
 
-            public LocationDisplayRule Build() => rule;
+            public Builder SetLabel(string label) => this;
+
+            public LocationDisplayRule Build() => new LocationDisplayRule();
         }
     }
 
     public sealed class PositionIndicator : Java.Lang.Object
     {
-        public LocationDisplayRule DisplayRule { get; private set; }
-
-        public void SetIconFromDisplayRule(LocationDisplayRule rule) => DisplayRule = rule;
+        public void SetIconFromDisplayRule(LocationDisplayRule rule)
+        {
+        }
     }
 
     public sealed class FloorSelector : Java.Lang.Object
     {
-        public bool IsVisible { get; private set; }
-
-        public void Show(bool show, bool animated) => IsVisible = show;
+        public void Show(bool show, bool animated)
+        {
+        }
     }
 
     public static class MapsIndoors
@@ -320,7 +292,7 @@ namespace MapsIndoorsAndroid
                 MapsIndoors.Venue = Venue.Load(MapsIndoors.ApiKey);
                 if (MapsIndoors.Venue == null)
                 {
-                    listener.OnLoadingDataReady(new MIError(1, "No venue for API key " + MapsIndoors.ApiKey));
+                    listener.OnLoadingDataReady(new MIError());
                     return;
                 }
                 ShowLocationMarkers();
@@ -364,7 +336,7 @@ namespace MapsIndoorsAndroid
                 googleMap.Clear();
                 markerLocations.Clear();
                 foreach (var location in MapsIndoors.Venue?.Locations.Where(l => l.Floor == CurrentFloorIndex) ?? Enumerable.Empty<MPLocation>())
-                    markerLocations[googleMap.AddMarker(new MarkerOptions().SetPosition(location.LatLng).SetTitle(location.Name))] = location;
+                    markerLocations[googleMap.AddMarker(new MarkerOptions().SetTitle(location.Name))] = location;
             }
         }
     }

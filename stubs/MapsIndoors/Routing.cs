@@ -67,14 +67,17 @@ namespace MapsIndoorsAndroid
         const double MetresBetweenPoints = 3;
         const double EarthRadiusInMetres = 6371000;
 
-        readonly List<string> restrictions = new List<string>();
         IOnRouteResultListener listener;
 
-        public string TravelMode { get; private set; }
-
         public void SetOnRouteResultListener(IOnRouteResultListener listener) => this.listener = listener;
-        public void SetTravelMode(string travelMode) => TravelMode = travelMode;
-        public void AddRouteRestriction(string restriction) => restrictions.Add(restriction);
+
+        public void SetTravelMode(string travelMode)
+        {
+        }
+
+        public void AddRouteRestriction(string restriction)
+        {
+        }
 
         /// <summary>Answers the listener on a background thread, as the routing service does.</summary>
         public void Query(Point origin, Point destination)
@@ -88,7 +91,7 @@ namespace MapsIndoorsAndroid
                 }
                 else if (venue == null)
                 {
-                    listener?.OnRouteResult(null, new MIError(2, "No venue to route between floors"));
+                    listener?.OnRouteResult(null, new MIError());
                 }
                 else
                 {
@@ -128,18 +131,25 @@ namespace MapsIndoorsAndroid
                 mapControl.DirectionsRenderer = this;
         }
 
-        public int PrimaryColor { get; private set; }
-        public int AccentColor { get; private set; }
-        public int TextColor { get; private set; }
-        public bool IsAnimated { get; private set; }
-
         /// <summary>The leg on the map, or null when nothing is drawn.</summary>
         public RouteLeg DrawnLeg { get; private set; }
 
-        public void SetPrimaryColor(int color) => PrimaryColor = color;
-        public void SetAccentColor(int color) => AccentColor = color;
-        public void SetTextColor(int color) => TextColor = color;
-        public void SetAnimated(bool animated) => IsAnimated = animated;
+        public void SetPrimaryColor(int color)
+        {
+        }
+
+        public void SetAccentColor(int color)
+        {
+        }
+
+        public void SetTextColor(int color)
+        {
+        }
+
+        public void SetAnimated(bool animated)
+        {
+        }
+
         public void SetRoute(Route route) => this.route = route;
         public void SetRouteLegIndex(int legIndex) => this.legIndex = legIndex;
 

@@ -109,10 +109,9 @@ namespace Android.Content
     [Register("android/content/Intent", DoNotGenerateAcw = true)]
     public class Intent : Java.Lang.Object
     {
-        public Intent(Context packageContext, Type type) => ComponentType = type;
-
-        /// <summary>The activity the intent starts.</summary>
-        public Type ComponentType { get; }
+        public Intent(Context packageContext, Type type)
+        {
+        }
 
         public Bundle Extras { get; private set; }
 
@@ -169,9 +168,9 @@ namespace Android.App
 
         public FragmentManager FragmentManager { get; } = new FragmentManager();
 
-        public int ThemeResourceId { get; private set; }
-
-        public void SetTheme(int resid) => ThemeResourceId = resid;
+        public void SetTheme(int resid)
+        {
+        }
 
         internal void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
         internal void PerformResume() => OnResume();
@@ -222,23 +221,14 @@ namespace Android.App
 
     public enum NotificationImportance
     {
-        Low = 2,
-        Default = 3,
-        High = 4
+        Default = 3
     }
 
     public class NotificationChannel : Java.Lang.Object
     {
-        public NotificationChannel(string id, Java.Lang.ICharSequence name, NotificationImportance importance)
-        {
-            Id = id;
-            Name = name?.ToString();
-            Importance = importance;
-        }
+        public NotificationChannel(string id, Java.Lang.ICharSequence name, NotificationImportance importance) => Id = id;
 
         public string Id { get; }
-        public string Name { get; }
-        public NotificationImportance Importance { get; }
         public string Description { get; set; }
     }
 

@@ -1,5 +1,5 @@
-// Stand-in for Android.Webkit and Android.Views of Mono.Android: a web view that keeps its
-// settings, script bridges and the address it loads.
+// Stand-in for Android.Webkit and Android.Views of Mono.Android: views built from the app's
+// layouts, and a web view that prints the address it loads.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,9 +14,7 @@ namespace Android.Views
 {
     public enum LayerType
     {
-        None = 0,
-        Software = 1,
-        Hardware = 2
+        Software = 1
     }
 
     public class View : Java.Lang.Object
@@ -27,12 +25,12 @@ namespace Android.Views
 
         public int Id { get; set; }
 
-        public LayerType LayerType { get; private set; }
-
         /// <summary>The activity method a click calls (android:onClick in the layout).</summary>
         public string OnClickMethodName { get; set; }
 
-        public void SetLayerType(LayerType layerType, Android.Graphics.Paint paint) => LayerType = layerType;
+        public void SetLayerType(LayerType layerType, Android.Graphics.Paint paint)
+        {
+        }
 
         public virtual View FindViewById(int id) => Id == id ? this : null;
 
@@ -56,8 +54,6 @@ namespace Android.Views
         public ViewGroup(Context context) : base(context)
         {
         }
-
-        public IReadOnlyList<View> Children => children;
 
         public void AddView(View child) => children.Add(child);
 
@@ -129,8 +125,6 @@ namespace Android.Webkit
 
     public enum MixedContentHandling
     {
-        AlwaysAllow = 0,
-        NeverAllow = 1,
         CompatibilityMode = 2
     }
 
@@ -138,17 +132,16 @@ namespace Android.Webkit
     {
         public enum PluginState
         {
-            On,
-            OnDemand,
-            Off
+            On
         }
 
         public bool JavaScriptEnabled { get; set; }
         public bool DomStorageEnabled { get; set; }
         public MixedContentHandling MixedContentMode { get; set; }
-        public PluginState Plugins { get; private set; } = PluginState.Off;
 
-        public void SetPluginState(PluginState state) => Plugins = state;
+        public void SetPluginState(PluginState state)
+        {
+        }
     }
 
     public class WebViewClient : Java.Lang.Object
@@ -160,31 +153,31 @@ namespace Android.Webkit
 
     public class WebView : Android.Views.View
     {
-        readonly Dictionary<string, Java.Lang.Object> javascriptInterfaces = new Dictionary<string, Java.Lang.Object>();
         WebViewClient client = new WebViewClient();
 
         public WebView(Context context) : base(context)
         {
         }
 
-        public static bool WebContentsDebuggingEnabled { get; private set; }
-
         public WebSettings Settings { get; } = new WebSettings();
 
-        public string Url { get; private set; }
-
-        public static void SetWebContentsDebuggingEnabled(bool enabled) => WebContentsDebuggingEnabled = enabled;
+        public static void SetWebContentsDebuggingEnabled(bool enabled)
+        {
+        }
 
         public void SetWebViewClient(WebViewClient client) => this.client = client;
 
-        public void AddJavascriptInterface(Java.Lang.Object obj, string interfaceName) => javascriptInterfaces[interfaceName] = obj;
+        public void AddJavascriptInterface(Java.Lang.Object obj, string interfaceName)
+        {
+        }
 
-        public void RemoveJavascriptInterface(string interfaceName) => javascriptInterfaces.Remove(interfaceName);
+        public void RemoveJavascriptInterface(string interfaceName)
+        {
+        }
 
         /// <summary>The page is the web's: the host is told the address; then the client hears it finished.</summary>
         public void LoadUrl(string url)
         {
-            Url = url;
             Console.WriteLine("WEBVIEW " + url);
             client.OnPageFinished(this, url);
         }

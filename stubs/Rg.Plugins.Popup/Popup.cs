@@ -15,11 +15,7 @@ namespace Rg.Plugins.Popup.Enums
 {
     public enum MoveAnimationOptions
     {
-        Center,
-        Left,
-        Right,
-        Top,
-        Bottom
+        Center
     }
 }
 
@@ -27,17 +23,6 @@ namespace Rg.Plugins.Popup.Contracts
 {
     public interface IPopupAnimation
     {
-    }
-
-    public interface IPopupNavigation
-    {
-        IReadOnlyList<PopupPage> PopupStack { get; }
-
-        Task PushAsync(PopupPage page, bool animate = true);
-
-        Task PopAsync(bool animate = true);
-
-        Task PopAllAsync(bool animate = true);
     }
 }
 
@@ -100,7 +85,7 @@ namespace Rg.Plugins.Popup.Pages
 
 namespace Rg.Plugins.Popup.Services
 {
-    public class PopupNavigation : IPopupNavigation
+    public class PopupNavigation
     {
         readonly List<PopupPage> stack = new List<PopupPage>();
 
@@ -158,9 +143,8 @@ namespace Rg.Plugins.Popup
 {
     public static class Popup
     {
-        /// <summary>The activity popups are shown over.</summary>
-        public static Android.Content.Context Context { get; private set; }
-
-        public static void Init(Android.Content.Context context) => Context = context;
+        public static void Init(Android.Content.Context context)
+        {
+        }
     }
 }

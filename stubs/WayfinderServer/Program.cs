@@ -1,6 +1,7 @@
 // Stand-in for the hospital's Wayfinder server: the /Wayfinder/ paths the app calls, answered by
-// lookups over data.json, which is read on every request so that editing it changes what the app
-// sees next. Run: dotnet run --project stubs/WayfinderServer -- --urls http://127.0.0.1:5080
+// lookups over data.json in its content root (the project folder under dotnet run), read on every
+// request so that editing it changes what the app sees next.
+// Run: dotnet run --project stubs/WayfinderServer -- --urls http://127.0.0.1:5080
 // (--data PATH names another data file).
 using System;
 using System.Collections.Concurrent;
@@ -25,7 +26,7 @@ namespace WayfinderServer
         {
             var builder = WebApplication.CreateBuilder(args);
             builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
-            var dataPath = builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "data.json");
+            var dataPath = builder.Configuration["data"] ?? Path.Combine(builder.Environment.ContentRootPath, "data.json");
             var app = builder.Build();
 
             JsonNode Data() => JsonNode.Parse(File.ReadAllText(dataPath));

@@ -109,9 +109,9 @@ namespace Xamarin.Essentials
 
     public static class Platform
     {
-        public static Activity CurrentActivity { get; private set; }
-
-        public static void Init(Activity activity, Bundle bundle) => CurrentActivity = activity;
+        public static void Init(Activity activity, Bundle bundle)
+        {
+        }
 
         /// <summary>Permissions are answered from the manifest at once, so no request waits on a result.</summary>
         public static void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)

@@ -1,4 +1,4 @@
-// Stand-in for the Xamarin.Forms map control (not served): a View that holds its region and
+// Stand-in for the Xamarin.Forms map control (not served): a View that draws no region and
 // builds one Pin per item of ItemsSource through ItemTemplate, as the control does.
 using System.Collections;
 using System.Collections.ObjectModel;
@@ -22,22 +22,12 @@ namespace Xamarin.Forms.Maps
     {
         public MapSpan(Position center, double latitudeDegrees, double longitudeDegrees)
         {
-            Center = center;
-            LatitudeDegrees = latitudeDegrees;
-            LongitudeDegrees = longitudeDegrees;
         }
-
-        public Position Center { get; }
-        public double LatitudeDegrees { get; }
-        public double LongitudeDegrees { get; }
     }
 
     public enum PinType
     {
-        Generic,
-        Place,
-        SavedPin,
-        SearchResult
+        Place
     }
 
     public class Pin : Element
@@ -45,7 +35,7 @@ namespace Xamarin.Forms.Maps
         public static readonly BindableProperty PositionProperty = BindableProperty.Create(nameof(Position), typeof(Position), typeof(Pin), default(Position));
         public static readonly BindableProperty AddressProperty = BindableProperty.Create(nameof(Address), typeof(string), typeof(Pin), default(string));
         public static readonly BindableProperty LabelProperty = BindableProperty.Create(nameof(Label), typeof(string), typeof(Pin), default(string));
-        public static readonly BindableProperty TypeProperty = BindableProperty.Create(nameof(Type), typeof(PinType), typeof(Pin), PinType.Generic);
+        public static readonly BindableProperty TypeProperty = BindableProperty.Create(nameof(Type), typeof(PinType), typeof(Pin), default(PinType));
 
         public Position Position
         {
@@ -81,7 +71,6 @@ namespace Xamarin.Forms.Maps
 
         public Map(MapSpan region)
         {
-            VisibleRegion = region;
         }
 
         public IEnumerable ItemsSource
@@ -98,9 +87,9 @@ namespace Xamarin.Forms.Maps
 
         public ObservableCollection<Pin> Pins { get; } = new ObservableCollection<Pin>();
 
-        public MapSpan VisibleRegion { get; private set; }
-
-        public void MoveToRegion(MapSpan mapSpan) => VisibleRegion = mapSpan;
+        public void MoveToRegion(MapSpan mapSpan)
+        {
+        }
 
         void OnItemsSourceChanged(IEnumerable oldValue, IEnumerable newValue)
         {

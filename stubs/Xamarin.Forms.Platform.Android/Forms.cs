@@ -29,13 +29,10 @@ namespace Xamarin.Forms
 
     public static class Forms
     {
-        public static Context Context { get; private set; }
-
         public static bool IsInitialized { get; private set; }
 
         public static void Init(Context activity, Bundle bundle)
         {
-            Context = activity;
             if (IsInitialized)
                 return;
             Device.PlatformServices = new AndroidPlatformServices();
@@ -232,10 +229,6 @@ namespace Xamarin.Forms.Platform.Android
                     if (section == null)
                         return null;
                     return section.Stack.Count > 1 ? section.Stack.Last() : ((IShellContentController)section.CurrentItem)?.GetOrCreateContent();
-                case NavigationPage navigation:
-                    return ShownPage(navigation.CurrentPage);
-                case FlyoutPage flyout:
-                    return ShownPage(flyout.Detail);
                 default:
                     return page;
             }

@@ -1,5 +1,5 @@
 // Stand-in for Google Maps for Android (Xamarin.GooglePlayServices.Maps): the map fragment and a
-// GoogleMap that keeps its camera, style and markers as state, which the host's screen prints.
+// GoogleMap that keeps its markers, which the host's screen prints. Camera and style draw nothing.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,35 +25,19 @@ namespace Android.Gms.Maps.Model
     {
         public CameraPosition(LatLng target, float zoom, float tilt, float bearing)
         {
-            Target = target;
-            Zoom = zoom;
-            Tilt = tilt;
-            Bearing = bearing;
         }
-
-        public LatLng Target { get; }
-        public float Zoom { get; }
-        public float Tilt { get; }
-        public float Bearing { get; }
     }
 
     public sealed class MapStyleOptions : Java.Lang.Object
     {
-        public MapStyleOptions(string json) => Json = json;
-
-        public string Json { get; }
+        public MapStyleOptions(string json)
+        {
+        }
     }
 
     public sealed class MarkerOptions : Java.Lang.Object
     {
-        internal LatLng Position { get; private set; }
         internal string Title { get; private set; }
-
-        public MarkerOptions SetPosition(LatLng position)
-        {
-            Position = position;
-            return this;
-        }
 
         public MarkerOptions SetTitle(string title)
         {
@@ -64,17 +48,13 @@ namespace Android.Gms.Maps.Model
 
     public sealed class Marker : Java.Lang.Object
     {
-        internal Marker(MarkerOptions options)
-        {
-            Position = options.Position;
-            Title = options.Title;
-        }
+        internal Marker(MarkerOptions options) => Title = options.Title;
 
-        public LatLng Position { get; }
         public string Title { get; }
-        public bool IsInfoWindowShown { get; private set; }
 
-        public void ShowInfoWindow() => IsInfoWindowShown = true;
+        public void ShowInfoWindow()
+        {
+        }
     }
 }
 
@@ -87,30 +67,17 @@ namespace Android.Gms.Maps
 
     public sealed class CameraUpdate : Java.Lang.Object
     {
-        internal CameraUpdate(LatLng target, float zoom, float? bearing)
-        {
-            Target = target;
-            Zoom = zoom;
-            Bearing = bearing;
-        }
-
-        internal LatLng Target { get; }
-        internal float Zoom { get; }
-        internal float? Bearing { get; }
     }
 
     public static class CameraUpdateFactory
     {
-        public static CameraUpdate NewLatLngZoom(LatLng latLng, float zoom) => new CameraUpdate(latLng, zoom, null);
+        public static CameraUpdate NewLatLngZoom(LatLng latLng, float zoom) => new CameraUpdate();
 
-        public static CameraUpdate NewCameraPosition(CameraPosition position) => new CameraUpdate(position.Target, position.Zoom, position.Bearing);
+        public static CameraUpdate NewCameraPosition(CameraPosition position) => new CameraUpdate();
     }
 
     public sealed class GoogleMap : Java.Lang.Object
     {
-        /// <summary>Google Maps does not zoom in further than this.</summary>
-        public const float MaxZoomLevel = 21;
-
         readonly List<Marker> markers = new List<Marker>();
 
         public interface IOnMarkerClickListener
@@ -118,31 +85,20 @@ namespace Android.Gms.Maps
             bool OnMarkerClick(Marker marker);
         }
 
-        public LatLng CameraTarget { get; private set; }
-        public float CameraZoom { get; private set; }
-        public float CameraBearing { get; private set; }
-        public MapStyleOptions Style { get; private set; }
-
         public IReadOnlyList<Marker> Markers
         {
             get { lock (markers) return markers.ToList(); }
         }
 
-        public bool SetMapStyle(MapStyleOptions style)
-        {
-            Style = style;
-            return true;
-        }
+        public bool SetMapStyle(MapStyleOptions style) => true;
 
         public void MoveCamera(CameraUpdate update)
         {
-            CameraTarget = update.Target;
-            CameraZoom = Math.Min(update.Zoom, MaxZoomLevel);
-            CameraBearing = update.Bearing ?? CameraBearing;
         }
 
-        /// <summary>The animation ends where MoveCamera would put the camera at once.</summary>
-        public void AnimateCamera(CameraUpdate update, int durationMs, Java.Lang.Object callback) => MoveCamera(update);
+        public void AnimateCamera(CameraUpdate update, int durationMs, Java.Lang.Object callback)
+        {
+        }
 
         public Marker AddMarker(MarkerOptions options)
         {

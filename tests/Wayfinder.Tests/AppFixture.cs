@@ -30,12 +30,12 @@ namespace Wayfinder.Tests
             Environment.SetEnvironmentVariable("WAYFINDER_API_URL", url);
             Phone = Phone.Launch();
             // The rating prompt opens 6 s after start: the user puts it off, and the tests begin.
-            RatingPrompt = WaitForScreen("popup: RatingPopUpPage", 20);
+            StartScreen = WaitForScreen("popup: RatingPopUpPage", 20);
             Do("tap Remind Me Later");
         }
 
-        /// <summary>The screen when the rating prompt opened after start.</summary>
-        public string RatingPrompt { get; }
+        /// <summary>The screen at start, when the rating prompt opened over it.</summary>
+        public string StartScreen { get; }
 
         public Phone Phone { get; }
 

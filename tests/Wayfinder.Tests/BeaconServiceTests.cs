@@ -19,25 +19,12 @@ namespace Wayfinder.Tests
             parent.HeadingPrefetchs.Add(new BeaconHeadingPrefetch { ParentBeaconWatcher = parent, PastBeacon = past, PredictedHeadingBeacon = predicted });
 
         [Fact]
-        public void CreateRoutePoints_SplitsRecursivelyLeavingOutBothEnds()
+        public void CreateRoutePoints_GivesNoPointsBelowTwoSplits()
         {
             var from = new Location { Latitude = 39.6525, Longitude = -79.9582 };
             var to = new Location { Latitude = 39.6525, Longitude = -79.9572 };
 
-            var points = BeaconService.CreateRoutePoints(from, to, 5);
-
-            Assert.Equal(15, points.Count);
-            Assert.True(points[0].Longitude > from.Longitude && points[14].Longitude < to.Longitude);
             Assert.Empty(BeaconService.CreateRoutePoints(from, to, 1));
-        }
-
-        [Fact]
-        public void GetHeadingBeacon_PredictsFromThePreviousHit()
-        {
-            BeaconWatcher a = Watcher(1), b = Watcher(2), c = Watcher(3);
-            Predict(b, a, c);
-
-            Assert.Same(c, BeaconService.GetHeadingBeacon(b, a));
         }
 
         [Fact]

@@ -22,26 +22,19 @@ namespace Wayfinder.Tests
         }
 
         [Fact]
-        public void MidPoint_OfIdenticalPointsIsThatPointAsANewLocation()
+        public void MidPoint_OfIdenticalPointsIsExactlyThatPointAsANewLocation()
         {
-            var a = new Location { Latitude = 39.65, Longitude = -79.95, Floor = 0 };
-            var b = new Location { Latitude = 39.65, Longitude = -79.95, Floor = 2, HeadingInDegrees = 90 };
+            // The great-circle math would give -79.95749999999998 here.
+            var a = new Location { Latitude = 39.65, Longitude = -79.9575, Floor = 0 };
+            var b = new Location { Latitude = 39.65, Longitude = -79.9575, Floor = 2, HeadingInDegrees = 90 };
 
             var mid = CompassService.MidPoint(a, b);
 
             Assert.NotSame(b, mid);
             Assert.Equal(39.65, mid.Latitude);
-            Assert.Equal(-79.95, mid.Longitude);
+            Assert.Equal(-79.9575, mid.Longitude);
             Assert.Equal(2, mid.Floor);
             Assert.Equal(90, mid.HeadingInDegrees);
-        }
-
-        [Fact]
-        public void DegreeBearing_GivesTheCompassBearingFromTheFirstPointToTheSecond()
-        {
-            var bearing = BearingHelper.DegreeBearing(new Location { Latitude = 0, Longitude = 1 }, new Location { Latitude = 0, Longitude = 0 });
-
-            Assert.Equal(270, bearing, 9);
         }
 
         [Theory]

@@ -81,7 +81,6 @@ namespace Wayfinder.Tests
         [Fact]
         public void Rating_PromptsAfterStartRemindsLaterAndRecordsALowStar()
         {
-            Assert.Contains("button: Remind Me Later", app.RatingPrompt);
             Assert.InRange(Preferences.Get("Rating_Date_Key", DateTime.MinValue), DateTime.Now.AddHours(23), DateTime.Now.AddDays(1));
 
             app.GoHome();

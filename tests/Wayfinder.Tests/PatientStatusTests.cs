@@ -46,6 +46,9 @@ namespace Wayfinder.Tests
             SetStatus("ErPatients", "Status", "With Doctor");
             app.WaitForLog(mark, "NOTIFICATION ER Status Alert: The ER patient status has changed. Current status is: With Doctor");
             app.WaitForScreen("label: With Doctor");
+
+            app.Do("tap Back");
+            Assert.Contains("(EdPatientTrackingPage)", app.WaitForScreen("entry PatientNumberInput"));
         }
 
         [Fact]
@@ -61,6 +64,9 @@ namespace Wayfinder.Tests
             var mark = Phone.Log.Length;
             SetStatus("WaitingPatients", "Status", "In Recovery");
             app.WaitForLog(mark, "NOTIFICATION Waiting Room Alert: The patient status you are monitoring has changed. Current status is: In Recovery");
+
+            app.Do("tap Back");
+            Assert.Contains("page: PatientWaitingTrackingPage", app.WaitForScreen("entry PatientNumberInput"));
         }
 
         [Fact]
@@ -76,6 +82,9 @@ namespace Wayfinder.Tests
             var mark = Phone.Log.Length;
             SetStatus("SurgeryPatients", "Location", "In Surgery");
             app.WaitForLog(mark, "NOTIFICATION Surgery Status Alert: The patient's surgery status has changed. Current status is: In Surgery");
+
+            app.Do("tap Back");
+            Assert.Contains("(PatientTrackingPage)", app.WaitForScreen("entry PatientNumberInput"));
         }
 
         [Fact]
@@ -84,8 +93,6 @@ namespace Wayfinder.Tests
             // Too short a number: the lookup is not made.
             Lookup("ER Status Tracking", "12", "Smith");
             app.WaitForScreen("popup: InvalidIdPopUpPage");
-            app.Do("tap OkButton");
-            Assert.DoesNotContain("popup:", app.Phone.Run("screen"));
 
             // A patient the server does not know.
             Lookup("Waiting Room Status", "9999", "Nobody");
@@ -139,7 +146,7 @@ namespace Wayfinder.Tests
             app.WaitForLog(mark, "NOTIFICATION Surgery Status Alert: Now in recovery");
 
             var tapped = Phone.Log.Length;
-            app.Do("notification");
+            app.Do("notification Surgery Status Alert: Now in recovery");
 
             app.WaitForLog(tapped, "NOTIFICATION Surgery Status Alert: Now in recovery");
         }

@@ -17,9 +17,7 @@ namespace Wayfinder.Tests
         [Fact]
         public void Start_LoadsTheFacilitiesAndOpensHomeWithTheFacilityInTheFlyoutHeader()
         {
-            app.GoHome();
-
-            var screen = app.Phone.Run("screen");
+            var screen = app.StartScreen;
 
             Assert.Equal(new[] { "Northgate General Hospital", "DRAVEREX Medicine Children's", "Eastview Clinic" }, App.Facilities.Select(f => f.Name).Distinct());
             Assert.Contains("page: HomePage", screen);
@@ -39,6 +37,9 @@ namespace Wayfinder.Tests
             app.Do("tap Flu shots available at every clinic");
 
             app.WaitForLog(mark, "BROWSER https://news.hospital.example/stories/flu-shots");
+
+            app.Do("tap HomePtBtn");
+            Assert.Contains("page: Surgery Status (PatientTrackingPage)", app.WaitForScreen("entry PatientNumberInput"));
         }
 
         [Fact]

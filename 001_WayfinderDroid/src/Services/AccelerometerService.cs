@@ -3,15 +3,12 @@ using Xamarin.Essentials;
 namespace Wayfinder.Droid.Services
 {
     /// <summary>
-    /// Keeps the accelerometer's latest reading.
+    /// Handles the accelerometer's readings, which nothing uses yet.
     /// </summary>
     public static class AccelerometerService
     {
-        public static AccelerometerData LastReading { get; private set; }
-
         public static void Accelerometer_ReadingChanged(object sender, AccelerometerChangedEventArgs e)
         {
-            LastReading = e.Reading;
         }
     }
 }

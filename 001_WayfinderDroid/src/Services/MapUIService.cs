@@ -45,7 +45,6 @@ namespace Wayfinder.Droid.Services
                     Floor = c.Floor,
                     Type = c.Type,
                     Building = c.Building,
-                    Venue = MapsIndoors.Venue?.Name,
                     IsInsideBuilding = true,
                     Location = new Location(c.Lng, c.Lat) { Floor = c.Floor, Name = c.Name }
                 })

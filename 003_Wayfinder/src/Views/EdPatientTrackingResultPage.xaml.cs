@@ -139,13 +139,12 @@ namespace Wayfinder.Views
             }
         }
 
-        private void BackButton_Clicked(Object sender, EventArgs e)
+        private async void BackButton_Clicked(Object sender, EventArgs e)
         {
             try
             {
-                // Index 9 selects a menu entry defined by MenuPage; it must stay in step with that
-                // menu's ordering.
-                MenuPage.MainMenu.SetPage(9);
+                // Returns to the lookup page that pushed this result.
+                await Navigation.PopAsync();
             }
             catch (Exception ex)
             {

@@ -181,11 +181,11 @@ using Wayfinder.MobileAppService.Models;
             }
         }
 
-        private void BackButton_Clicked(object sender, EventArgs e)
+        private async void BackButton_Clicked(object sender, EventArgs e)
         {
             try
             {
-                MenuPage.MainMenu.SetPage(2);
+                await Navigation.PopAsync();
             }
             catch (Exception ex)
             {

@@ -123,9 +123,9 @@ namespace Wayfinder.Views {
          }
       }
 
-      private void BackButton_Clicked(object sender, EventArgs e) {
+      private async void BackButton_Clicked(object sender, EventArgs e) {
          try {
-            MenuPage.MainMenu.SetPage(11);
+            await Navigation.PopAsync();
          } catch (Exception exception) {
             Console.WriteLine("***EXCEPTION: " + exception);
          }
