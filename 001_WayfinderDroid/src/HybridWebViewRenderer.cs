@@ -39,7 +39,6 @@ namespace Wayfinder.Droid
                 MyWebView.SetWebViewClient(new JavascriptWebViewClient($"javascript: {JavascriptFunction}"));
                 MyWebView.Settings.MixedContentMode = MixedContentHandling.CompatibilityMode;
 
-                MyWebView.SetWebViewClient(new WebViewClient());
                 SetNativeControl(MyWebView);
                 Control.SetLayerType(Android.Views.LayerType.Software, null);
 

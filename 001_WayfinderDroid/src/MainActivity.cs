@@ -34,6 +34,7 @@ namespace Wayfinder.Droid
     {
         const int MY_PERMISSIONS_REQUEST_COARSE_LOCATION = 1;
         public static Activity Activity { get; set; }
+        static bool IsUnhandledExceptionRaiserAdded { get; set; }
         protected override void OnCreate(Bundle savedInstanceState)
         {
             // Any setup failure is logged and skipped, and the timers below still start.
@@ -52,13 +53,20 @@ namespace Wayfinder.Droid
                 Accelerometer.ReadingChanged += AccelerometerService.Accelerometer_ReadingChanged;
 
                 // The blocking logger waits up to 10 s so the report can be sent before the
-                // process ends.
-                AndroidEnvironment.UnhandledExceptionRaiser += delegate (object sender, RaiseThrowableEventArgs args)
+                // process ends. The event is static, so the handler is added once per process.
+                if (!IsUnhandledExceptionRaiserAdded)
                 {
-                    var exception = new ApplicationException("AndroidEnvironment_UnhandledExceptionRaiser", args.Exception);
-                    RollbarLocator.RollbarInstance.AsBlockingLogger(TimeSpan.FromSeconds(10)).Critical(exception);
-                };
+                    IsUnhandledExceptionRaiserAdded = true;
+                    AndroidEnvironment.UnhandledExceptionRaiser += delegate (object sender, RaiseThrowableEventArgs args)
+                    {
+                        var exception = new ApplicationException("AndroidEnvironment_UnhandledExceptionRaiser", args.Exception);
+                        RollbarLocator.RollbarInstance.AsBlockingLogger(TimeSpan.FromSeconds(10)).Critical(exception);
+                    };
+                }
 
+                // Replaces the splash theme named on the activity attribute before any view is
+                // made.
+                SetTheme(Resource.Style.AppTheme);
                 base.OnCreate(savedInstanceState);
 
                 // Popup, Essentials and Forms must be initialised before LoadApplication and any
@@ -128,9 +136,6 @@ namespace Wayfinder.Droid
             {
                 //Fenvano - Don't die if the service is not able to initialize
                 DependencyService.Get<INavigateService>().StartNavigation();
-
-                // Replaces the splash theme named on the activity attribute.
-                SetTheme(Resource.Style.AppTheme);
             }
             catch (Exception ex)
             {

@@ -55,7 +55,15 @@ namespace Wayfinder
                 Application.Current.Properties["SelectedFacilityId"] = 1;
             }
             /** Update the facility table */
-           Task.Run(async () => { await UpdateFacilityTable(); }).Wait();
+            // A failed download or parse is logged, and the app starts without facilities.
+            try
+            {
+                Task.Run(async () => { await UpdateFacilityTable(); }).Wait();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("***EXCEPTION: " + ex);
+            }
 
            // Runs only after the facility table has loaded, because the constructor waits on that
            // load.

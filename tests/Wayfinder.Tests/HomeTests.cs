@@ -1,8 +1,12 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using AndroidHost;
 using Wayfinder.Services;
+using Wayfinder.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xunit;
@@ -58,6 +62,25 @@ namespace Wayfinder.Tests
             var mark = Phone.Log.Length;
             app.Do("tap Go Now");
             app.WaitForLog(mark, "LAUNCH https://www.google.com/maps?saddr=My+Location&daddr=39.6547,-79.956");
+        }
+
+        [Fact]
+        public async Task HomeAndDirections_AreBuiltWithoutWaitingOnAStalledServer()
+        {
+            var stalled = new TcpListener(IPAddress.Loopback, 0);
+            stalled.Start();
+            var apiUrl = Environment.GetEnvironmentVariable("WAYFINDER_API_URL");
+            try
+            {
+                Environment.SetEnvironmentVariable("WAYFINDER_API_URL", "http://127.0.0.1:" + ((IPEndPoint)stalled.LocalEndpoint).Port);
+                var built = Task.Run(() => Phone.OnMain(() => new object[] { new HomePage(), new DirectionsPage() }));
+                Assert.Same(built, await Task.WhenAny(built, Task.Delay(TimeSpan.FromSeconds(5))));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WAYFINDER_API_URL", apiUrl);
+                stalled.Stop();
+            }
         }
 
         [Theory]

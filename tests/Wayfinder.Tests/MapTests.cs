@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.Json.Nodes;
 using AndroidHost;
 using Java.Interop;
 using UniversalBeacon.Library;
@@ -47,10 +48,27 @@ namespace Wayfinder.Tests
         }
 
         [Fact]
-        public void MapLoad_LoadsTheBeaconPlanAndScans_OrShowsTheInternetPopupWithoutTheServer()
+        public void MapLoad_LoadsTheFacilitysBeaconPlanAndScans_OrShowsTheInternetPopupWithoutTheServer()
         {
             OpenMap();
             Assert.Equal(new[] { 0, 101, 102, 103, 104, 105 }, BeaconService.MyBeaconWatchers.Select(b => b.UrlId));
+
+            // Another facility chosen, the plan loaded when the map comes back is that facility's.
+            app.EditData(data =>
+            {
+                var beacon = data["Beacons"][1].DeepClone();
+                (beacon["FacilityId"], beacon["BeaconWatcherId"], beacon["UrlId"]) = (2, 7, 201);
+                data["Beacons"].AsArray().Add(beacon);
+            });
+            app.Do("tap Change Facility");
+            app.Do("tap DRAVEREX Medicine Children's");
+            app.Do("sleep");
+            app.Do("resume");
+            app.GoHome();
+            app.Do("tap Indoor Navigation");
+            AppFixture.WaitFor(() => BeaconService.MyBeaconWatchers.Select(b => b.UrlId).ToList(), ids => ids.SequenceEqual(new[] { 201 }), 10, "the Children's beacon plan");
+            app.Do("tap Change Facility");
+            app.Do("tap Northgate General Hospital");
 
             app.Do("sleep");
             app.Do("resume");
@@ -69,6 +87,16 @@ namespace Wayfinder.Tests
             }
             app.Do("tap InternetPopUpButton");
             OpenMap();
+            Assert.Equal(new[] { 0, 101, 102, 103, 104, 105 }, BeaconService.MyBeaconWatchers.Select(b => b.UrlId));
+
+            // Started again, the scanner hands each packet on once: three are one short of a pin.
+            DropPinAt(101, "39.652560,-79.958100");
+            for (var i = 0; i < 3; i++)
+                app.Do("beacon 102 -55");
+            System.Threading.Thread.Sleep(500);
+            Assert.Equal(101, BeaconService.LastBeaconWatcherHit.UrlId);
+            app.Do("beacon 102 -55");
+            AppFixture.WaitFor(() => BeaconService.LastBeaconWatcherHit.UrlId, id => id == 102, 10, "the pin at beacon 102");
         }
 
         [Fact]

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text.Json.Nodes;
 using System.Threading;
 using AndroidHost;
-using Wayfinder.Views;
 using Xunit;
 
 namespace Wayfinder.Tests
@@ -98,18 +97,23 @@ namespace Wayfinder.Tests
             Lookup("Waiting Room Status", "9999", "Nobody");
             app.WaitForScreen("popup: InvalidIdPopUpPage");
 
-            // No answer from the server, on a first lookup.
-            var apiUrl = Environment.GetEnvironmentVariable("WAYFINDER_API_URL");
-            try
+            // No answer from the server for a patient looked up after another one was found: the
+            // Internet popup, not the patient found before.
+            foreach (var (flyoutItem, found, number, lastName) in new[] { ("ER Status Tracking", "1234", "4321", "Smith"), ("Waiting Room Status", "5678", "8765", "Jones"), ("Surgery Status", "24680", "13579", null) })
             {
-                Environment.SetEnvironmentVariable("WAYFINDER_API_URL", "http://127.0.0.1:1");
-                PatientWaitingTrackingPage.PatientStatus = null;
-                Lookup("Waiting Room Status", "5678", "Jones");
-                app.WaitForScreen("popup: InternetPopUpPage");
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("WAYFINDER_API_URL", apiUrl);
+                Lookup(flyoutItem, found, lastName);
+                app.WaitForScreen("label: " + found);
+                var apiUrl = Environment.GetEnvironmentVariable("WAYFINDER_API_URL");
+                try
+                {
+                    Environment.SetEnvironmentVariable("WAYFINDER_API_URL", "http://127.0.0.1:1");
+                    Lookup(flyoutItem, number, lastName);
+                    app.WaitForScreen("popup: InternetPopUpPage");
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("WAYFINDER_API_URL", apiUrl);
+                }
             }
 
             // Surgery needs a number; "Invalid Patient ID" is the server's answer for an unknown one.

@@ -334,9 +334,9 @@ namespace Wayfinder.Droid.Provider
                             .Build();
                 }
 
-                // MBlueDotDisplayRule is still null here on the first start, because only
-                // OnPositionUpdate assigns it.
-                GmapControl.PositionIndicator.SetIconFromDisplayRule(MBlueDotDisplayRule);
+                // Before the first update MBlueDotDisplayRule is still null, so the rule built
+                // here is used.
+                GmapControl.PositionIndicator.SetIconFromDisplayRule(MBlueDotDisplayRule ?? MBlueDotWithoutArrowDisplayRule);
             }
             catch (Exception e)
             {
@@ -357,12 +357,12 @@ namespace Wayfinder.Droid.Provider
                 {
                     if (MRoutingRenderer != null)
                     {
+                        // Reset at once, so a route that arrives before the UI thread runs the
+                        // posted action is kept.
+                        currentRoute = null;
                         MainThread.BeginInvokeOnMainThread(() =>
                         {
                             MRoutingRenderer.Clear();
-                            // Reset inside the posted action, so currentRoute stays set until the
-                            // UI thread runs it.
-                            currentRoute = null;
                         });
                     }
                 }
@@ -512,17 +512,14 @@ namespace Wayfinder.Droid.Provider
                         var l = 0;
                         foreach (var leg in legs)
                         {
-                            // The last matching leg wins. l stops counting after a match, so it
-                            // only equals the true index when the match is the last leg.
+                            // The last matching leg wins; l counts every leg, so it is the
+                            // leg's index.
                             if (Convert.ToInt32(leg?.EndLocation?.ZIndex) == currentFloorIndex)
                             {
                                 currentLeg = l;
                                 foundRoute = true;
                             }
-                            else
-                            {
-                                ++l;
-                            }
+                            ++l;
                         }
 
                         if (legs.Count == 1)

@@ -47,7 +47,7 @@ namespace Wayfinder.Droid.Provider
         public IPermissionsAndPSListener permissionsAndPSListener { get; set; }
         public bool IsPSEnabled { get; set; } = true;
         public bool IsRunning { get; set; }
-        public IPositionResult LatestPosition { get; set; }
+        public IPositionResult LatestPosition => mLatestPosition;
         public string ProviderId { get; set; }
 
         public void AddOnPositionUpdateListener(IOnPositionUpdateListener p0)
@@ -95,9 +95,9 @@ namespace Wayfinder.Droid.Provider
         public void StopPositioning(string p0)
         {
             IsRunning = false;
-            // A cancelled Java Timer takes no new tasks, so positioning on this instance cannot be
-            // started again.
+            // A cancelled Java Timer takes no new tasks, so a new one is ready for the next start.
             mPositionUpdateTimer.Cancel();
+            mPositionUpdateTimer = new Timer();
         }
 
         public void Terminate()

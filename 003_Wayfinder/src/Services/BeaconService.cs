@@ -108,9 +108,11 @@ namespace Wayfinder.Services
                     {
                         result = _manager.Start();
 
+                        // Removed before they are added, so a later start keeps one handler each.
+                        _manager.BeaconAdded -= _manager_BeaconAdded;
                         _manager.BeaconAdded += _manager_BeaconAdded;
-                        // This handler is added again on every call to this method.
-                        _provider.AdvertisementPacketReceived += async (sender, e) => { await Provider_AdvertisementPacketReceivedAsync(sender, e); };
+                        _provider.AdvertisementPacketReceived -= Provider_AdvertisementPacketReceived;
+                        _provider.AdvertisementPacketReceived += Provider_AdvertisementPacketReceived;
                     }
                 }
                 catch
@@ -210,7 +212,7 @@ namespace Wayfinder.Services
                             {
                                 case BeaconFrameHelper.EddystoneFrameType.Url:
 
-                                    var batteryPercentageB = (beaconFrameBase as TlmEddystoneFrame).BatteryInMilliV;
+                                    var batteryPercentageB = (beaconFrameBase as TlmEddystoneFrame)?.BatteryInMilliV;
 
                                     break;
 
@@ -238,6 +240,8 @@ namespace Wayfinder.Services
                 Console.WriteLine("***EXCEPTION: " + ex);
             }
         }
+
+        private static async void Provider_AdvertisementPacketReceived(object sender, BLEAdvertisementPacketArgs e) => await Provider_AdvertisementPacketReceivedAsync(sender, e);
 
         /// <summary>
         /// Event main handler called when we have a packet hit
@@ -613,7 +617,8 @@ namespace Wayfinder.Services
 
         public static async Task<List<BeaconWatcher>> LoadBeaconDataAsync()
         {
-            var requestData = new RequestBeaconWatchers() { FacilityId = 1 };
+            // The selected facility's beacons; facility 1 until one is selected.
+            var requestData = new RequestBeaconWatchers() { FacilityId = Application.Current.Properties.ContainsKey("SelectedFacilityId") ? Convert.ToInt32(Application.Current.Properties["SelectedFacilityId"]) : 1 };
 
             var beacons = await HttpClientService.PostAsync<RequestBeaconWatchers, ResponseBeaconWatchers>(HttpClientService.ApiUrl($@"https://mobile.hospital.example/Wayfinder/GetBeacons/ByFacility"), requestData, "application/json");
             var preFetches = await HttpClientService.PostAsync<RequestBeaconWatchers, ResponseBeaconWatchers>(HttpClientService.ApiUrl($@"https://mobile.hospital.example/Wayfinder/GetBeaconPrefetches/ByFacility"), requestData, "application/json");

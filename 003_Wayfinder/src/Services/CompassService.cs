@@ -74,6 +74,8 @@ namespace Wayfinder.Services
                 }
                 else
                 {
+                    // Removed first, so toggling on again keeps a single handler.
+                    Compass.ReadingChanged -= Compass_ReadingChanged;
                     Compass.ReadingChanged += Compass_ReadingChanged;
                     Compass.Start(speed);
                 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
@@ -81,8 +82,7 @@ namespace Wayfinder.Services
         /// <returns> Model of type T2</returns>
         public static async Task<T2> PostAsync<T1, T2>(string url, T1 postData, string contentType = "application/json") where T2 : new()
         {
-            // The body is always the JSON text. Only the client and the content-type header vary
-            // by case.
+            // JSON is sent as it is, and as its top-level key/value pairs for a form-encoded post.
             var json = JsonConvert.SerializeObject(postData);
 
             HttpResponseMessage result = null;
@@ -93,7 +93,7 @@ namespace Wayfinder.Services
                     break;
                 case "application/x-www-form-urlencoded":
                     result = await HttpClientEpic.PostAsync(url,
-                        new StringContent(json, Encoding.UTF8, "application/x-www-form-urlencoded"));
+                        new FormUrlEncodedContent(JsonConvert.DeserializeObject<Dictionary<string, string>>(json)));
                     break;
                 default:
                     throw new NotImplementedException("Content Type Not Implemented!");

@@ -18,8 +18,8 @@ namespace Wayfinder.ViewModels
     public class DirectionsPageViewModel : BaseViewModel
     {
         /// <summary>
-        /// The constructor blocks until the facility list has loaded, so both collections are
-        /// filled before any binding reads them.
+        /// The constructor starts the facility load without waiting, and both collections fill in
+        /// on this thread when it answers.
         /// </summary>
         public DirectionsPageViewModel()
         {
@@ -27,11 +27,8 @@ namespace Wayfinder.ViewModels
             OpenWebCommand = new Command(async () => await Browser.OpenAsync("https://aka.ms/xamarin-quickstart"));
             GetDirectionsCommand = new Command<Facility>(GetIndexFromButton);
 
-            // Task.Run moves the awaited call off the calling thread, so Wait() does not sit on
-            // the continuation it needs to finish.
-            Task.Run(async () => {
-                await MakeApiCall();
-            }).Wait();
+            // A failed fetch or parse is logged, and the lists stay empty.
+            _ = MakeApiCall().ContinueWith(t => Console.WriteLine("***EXCEPTION: " + t.Exception), TaskContinuationOptions.OnlyOnFaulted);
 
             // The size properties are queued to the main thread and so are set after the
             // constructor returns.
@@ -181,8 +178,7 @@ namespace Wayfinder.ViewModels
         }
 
         /// <summary>
-        /// Any exception from the fetch or the parse propagates, and the blocking Wait in the
-        /// constructor rethrows it.
+        /// Any exception from the fetch or the parse propagates to the constructor's handler.
         /// </summary>
         async Task MakeApiCall()
         {

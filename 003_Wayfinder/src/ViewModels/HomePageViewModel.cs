@@ -26,12 +26,9 @@ namespace Wayfinder.ViewModels
             // until it is removed.
             MenuPicker.MpEvent += MpEventListener;
 
-            // The news request blocks the constructor. Task.Run keeps the await from waiting on
-            // the blocked thread.
-            Task.Run(async () =>
-            {
-                await MakeApiCall();
-            }).Wait();
+            // The news request runs without blocking the constructor; stories are added on this
+            // thread as they arrive.
+            _ = MakeApiCall();
 
             // Queued to the main thread, this runs after the constructor returns. It then
             // overwrites FacilityLabelText with the saved preference.

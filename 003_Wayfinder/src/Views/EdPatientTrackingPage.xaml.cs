@@ -46,7 +46,9 @@ namespace Wayfinder.Views
                     try
                     {
                         // GetPatientStatus never throws on a failed request; it hands back the
-                        // previous PatientStatus, which may be null on first use.
+                        // previous PatientStatus, which is cleared first so that a failed lookup
+                        // never shows another patient.
+                        PatientStatus = null;
                         PatientStatus = await GetPatientStatus();
 
                         if (!string.IsNullOrEmpty(PatientStatus?.Location))

@@ -86,7 +86,7 @@ namespace Wayfinder.Views
                         if (currentPatientStatus?.Status != EdPatientTrackingPage.PatientStatus?.Status)
                             DependencyService.Get<Wayfinder.Interfaces.ILocalNotificationService>()
                                 .CreateLocalNotification("ER Status Alert",
-                                    "The ER patient status has changed. Current status is: " + currentPatientStatus.Status);
+                                    "The ER patient status has changed. Current status is: " + currentPatientStatus?.Status);
                     }
 
                     // Stored even when unchanged, so the next tick compares against this response.

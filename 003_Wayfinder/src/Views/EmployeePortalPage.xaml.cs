@@ -54,13 +54,20 @@ namespace Wayfinder.Views
 
         async void ReloadButton_OnClicked(object sender, EventArgs e)
         {
-            if (PopupNavigation.Instance.PopupStack.Count != 0)
-                await PopupNavigation.Instance.PopAllAsync();
-            
-            // Same URL and flag handling as on appearing, letting the user reopen the browser on
-            // demand.
-            await Browser.OpenAsync("https://portal.hospital.example/?inDRAVEREXMapp=" + _propetualSignOnGuid, BrowserLaunchMode.SystemPreferred);
-            BrowserDidAppear = true;
+            try
+            {
+                if (PopupNavigation.Instance.PopupStack.Count != 0)
+                    await PopupNavigation.Instance.PopAllAsync();
+
+                // Same URL and flag handling as on appearing, letting the user reopen the browser
+                // on demand.
+                await Browser.OpenAsync("https://portal.hospital.example/?inDRAVEREXMapp=" + _propetualSignOnGuid, BrowserLaunchMode.SystemPreferred);
+                BrowserDidAppear = true;
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex);
+            }
         }
 
     }

@@ -79,8 +79,8 @@ namespace Wayfinder.Views
                 return status;
             }
 
-            // On Android, a denied status shows the permission popup first, then still goes on to
-            // the rationale check and a new request below.
+            // On Android, a denied status shows the permission popup, which the rationale check
+            // would otherwise show a second time; either way a new request follows below.
             if (status == PermissionStatus.Denied && DeviceInfo.Platform == DevicePlatform.Android)
             {
                 await Task.Delay(350);
@@ -88,8 +88,7 @@ namespace Wayfinder.Views
                 if (DeviceInfo.Platform == DevicePlatform.iOS)
                     return status;
             }
-
-            if (Permissions.ShouldShowRationale<Permissions.LocationWhenInUse>())
+            else if (Permissions.ShouldShowRationale<Permissions.LocationWhenInUse>())
             {
                 await Task.Delay(350);
                 await PopupNavigation.Instance.PushAsync(App.PermissionPopUp);

@@ -60,14 +60,21 @@ namespace Wayfinder.Views
         /// </summary>
         private async void ReloadButton_OnClicked(object sender, EventArgs e)
         {
-            if (PopupNavigation.Instance.PopupStack.Count > 0)
+            try
             {
-                await PopupNavigation.Instance.PopAllAsync();
+                if (PopupNavigation.Instance.PopupStack.Count > 0)
+                {
+                    await PopupNavigation.Instance.PopAllAsync();
+                }
+
+                await Browser.OpenAsync($"https://doctors.hospital.example/?inDRAVEREXMapp={_propetualSignOnGuid}", BrowserLaunchMode.SystemPreferred);
+
+                BrowserDidAppear = true;
             }
-
-            await Browser.OpenAsync($"https://doctors.hospital.example/?inDRAVEREXMapp={_propetualSignOnGuid}", BrowserLaunchMode.SystemPreferred);
-
-            BrowserDidAppear = true;
+            catch (Exception ex)
+            {
+                System.Console.WriteLine(ex);
+            }
         }
     }
 }

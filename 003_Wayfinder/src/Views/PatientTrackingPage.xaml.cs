@@ -34,6 +34,9 @@ namespace Wayfinder.Views
                 {
                     try
                     {
+                        // Cleared first, so a failed lookup does not hand back another patient's
+                        // status.
+                        PatientStatus = null;
                         PatientStatus = await GetPatientStatus();
                         // A missing or empty Location counts as a failed request, even when a
                         // response arrived.

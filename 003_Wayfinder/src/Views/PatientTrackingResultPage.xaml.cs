@@ -113,7 +113,7 @@ using Wayfinder.MobileAppService.Models;
                             {
                                 DependencyService.Get<ILocalNotificationService>().CreateLocalNotification(
                                     "Surgery Status Alert",
-                                    "The patient's surgery status has changed. Current status is: " + patientStatusResponse.Location
+                                    "The patient's surgery status has changed. Current status is: " + patientStatusResponse?.Location
                                 );
                             }
                         }

@@ -67,6 +67,9 @@ namespace Wayfinder.Views
 
                     try
                     {
+                        // Cleared first, so a failed lookup does not hand back another patient's
+                        // status.
+                        PatientStatus = null;
                         PatientStatus = await GetPatientStatus();
 
                         // A non-empty Location is what counts as a found record.

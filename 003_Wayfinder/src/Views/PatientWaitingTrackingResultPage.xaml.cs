@@ -74,12 +74,11 @@ namespace Wayfinder.Views {
                // The flag is read again after the await because the user may have switched
                // notifications off while the fetch was in progress.
                if (PushNotificationOptIn) {
-                  // A null fetch result counts as a change, and the message then throws on
-                  // status.Status, leaving the stored status unchanged.
+                  // A null fetch result counts as a change, and is stored like any other.
                   if (status?.Status != PatientWaitingTrackingPage.PatientStatus?.Status) {
                      var notificationService = DependencyService.Get<ILocalNotificationService>();
                      notificationService.CreateLocalNotification("Waiting Room Alert",
-                        "The patient status you are monitoring has changed. Current status is: " + status.Status);
+                        "The patient status you are monitoring has changed. Current status is: " + status?.Status);
                   }
                }
 

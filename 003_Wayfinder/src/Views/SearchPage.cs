@@ -19,8 +19,7 @@ namespace Wayfinder.Views
     public partial class SearchPage : ContentPage
     {
         /// <summary>
-        /// Shared by every SearchPage instance, so the results handler is subscribed only once, by
-        /// the first page built.
+        /// Shared by every SearchPage instance; each page takes its results while it is shown.
         /// </summary>
         static IMapUIService _mapUIService;
         public static bool isExitButtonTapped = false;
@@ -35,12 +34,9 @@ namespace Wayfinder.Views
             this.Padding = padding;
             this.MainLayout.Padding = padding;
 
-            // Subscribing again on each new page would stack handlers and fire the results update
-            // several times per search.
             if (_mapUIService == null)
             {
                 _mapUIService = DependencyService.Get<IMapUIService>();
-                _mapUIService.SearchResultsReceived += MapUIService_SearchResultsReceived;
             }
 
             MySearchBar.SearchCommand = new Command(() =>
@@ -50,6 +46,20 @@ namespace Wayfinder.Views
                 _mapUIService.SearchLocations(MySearchBar.Text, BeaconService.UserCurrentLocation, 0);
             });
             MySearchResults.ItemTapped += MySearchResults_ItemTapped;
+        }
+
+        // The handler is removed when the page goes, so handlers don't stack and a page that is
+        // gone is not kept alive by the service.
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            _mapUIService.SearchResultsReceived += MapUIService_SearchResultsReceived;
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            _mapUIService.SearchResultsReceived -= MapUIService_SearchResultsReceived;
         }
 
         public async void MySearchResults_ItemTapped(object sender, ItemTappedEventArgs e)

@@ -94,14 +94,16 @@ namespace Wayfinder.Views
                     MenuPage.MainMenu.SetPage(5);
                 }
 
-                // Attached on every call, so each appearance adds one more handler and a single
-                // change runs the save and popup that many times.
-                picker.SelectedIndexChanged += async (s, e) => await OnPickerSelectedIndexChanged(s, e);
+                // Removed before it is attached, so repeated appearances keep a single handler.
+                picker.SelectedIndexChanged -= PickerSelectedIndexChanged;
+                picker.SelectedIndexChanged += PickerSelectedIndexChanged;
 
             }
             catch (Exception ex){ Console.WriteLine("***EXCEPTION: " + ex); };
 
         }
+
+        static async void PickerSelectedIndexChanged(object sender, EventArgs e) => await OnPickerSelectedIndexChanged(sender, e);
 
         public static async Task OnPickerSelectedIndexChanged(object sender, EventArgs e)
         {

@@ -43,7 +43,14 @@ namespace Wayfinder.Views
 
         async void ReloadButton_OnClicked(object sender, EventArgs e)
         {
-            await OpenConsentFormAsync();
+            try
+            {
+                await OpenConsentFormAsync();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex);
+            }
         }
 
         private static async Task OpenConsentFormAsync()
