@@ -60,13 +60,16 @@ namespace Wayfinder.Views
 
         public static void StartPatientStatusCheckTimer()
         {
-            // Each call adds another handler without removing earlier ones, so calling this twice
-            // polls twice per tick.
-            patientStatusUpdateTimer.Elapsed += async (s, e) => await PatientStatusUpdateTimer_Elapsed(s, e);
+            // The handler is removed before it is added, so a second call, as from a recreated
+            // activity, still polls once per tick.
+            patientStatusUpdateTimer.Elapsed -= PatientStatusUpdateTimerElapsed;
+            patientStatusUpdateTimer.Elapsed += PatientStatusUpdateTimerElapsed;
             // Interval is in milliseconds: one poll every 3 seconds.
             patientStatusUpdateTimer.Interval = 3000;
             patientStatusUpdateTimer.Start();
         }
+
+        static async void PatientStatusUpdateTimerElapsed(object sender, ElapsedEventArgs e) => await PatientStatusUpdateTimer_Elapsed(sender, e);
 
         static async Task PatientStatusUpdateTimer_Elapsed(object sender, ElapsedEventArgs e)
         {

@@ -17,8 +17,8 @@ using Wayfinder.MobileAppService.Models;
     public partial class PatientTrackingResultPage : ContentPage
     {
         /// <summary>
-        /// Shared by every instance. Each call to StartPatientStatusCheckTimer adds another Elapsed
-        /// handler to this same timer, so calling it twice makes each tick poll twice.
+        /// Shared by every instance. StartPatientStatusCheckTimer keeps one Elapsed handler on it,
+        /// however often it is called.
         /// </summary>
         private static System.Timers.Timer patientStatusUpdateTimer { get; set; } = new System.Timers.Timer();
         /// <summary>
@@ -82,12 +82,15 @@ using Wayfinder.MobileAppService.Models;
 
         public static void StartPatientStatusCheckTimer()
         {
-            // The async lambda makes Elapsed fire-and-forget. A 3000 ms tick can therefore start
+            // The async void handler makes Elapsed fire-and-forget. A 3000 ms tick can therefore start
             // while a slower request is still pending, which is what the busy flag guards against.
-            patientStatusUpdateTimer.Elapsed += async (s, e) => await PatientStatusUpdateTimer_Elapsed(s, e);
+            patientStatusUpdateTimer.Elapsed -= PatientStatusUpdateTimerElapsed;
+            patientStatusUpdateTimer.Elapsed += PatientStatusUpdateTimerElapsed;
             patientStatusUpdateTimer.Interval = 3000;
             patientStatusUpdateTimer.Start();
         }
+
+        private static async void PatientStatusUpdateTimerElapsed(object sender, ElapsedEventArgs e) => await PatientStatusUpdateTimer_Elapsed(sender, e);
 
         private static async Task PatientStatusUpdateTimer_Elapsed(object sender, ElapsedEventArgs e)
         {

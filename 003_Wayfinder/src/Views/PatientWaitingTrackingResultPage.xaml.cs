@@ -57,13 +57,16 @@ namespace Wayfinder.Views {
       }
 
       public static void StartPatientStatusCheckTimer() {
-         // Each call adds another handler to the same timer, so calling this twice makes every
-         // tick fetch and notify twice.
-         patientStatusUpdateTimer.Elapsed += async (s, e) => await PatientStatusUpdateTimer_Elapsed(s, e);
+         // The handler is removed before it is added, so a second call, as from a recreated
+         // activity, still fetches and notifies once per tick.
+         patientStatusUpdateTimer.Elapsed -= PatientStatusUpdateTimerElapsed;
+         patientStatusUpdateTimer.Elapsed += PatientStatusUpdateTimerElapsed;
          // Interval is in milliseconds: 3000 means a check every 3 seconds.
          patientStatusUpdateTimer.Interval = 3000;
          patientStatusUpdateTimer.Start();
       }
+
+      private static async void PatientStatusUpdateTimerElapsed(object sender, ElapsedEventArgs e) => await PatientStatusUpdateTimer_Elapsed(sender, e);
 
       private static async Task PatientStatusUpdateTimer_Elapsed(object sender, ElapsedEventArgs e) {
          try {
