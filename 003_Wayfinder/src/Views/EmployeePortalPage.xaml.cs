@@ -52,22 +52,13 @@ namespace Wayfinder.Views
             }
         }
 
-        async void ReloadButton_OnClicked(object sender, EventArgs e)
+        /// <summary>
+        /// Same URL and flag handling as on appearing, letting the user reopen the browser on
+        /// demand.
+        /// </summary>
+        void ReloadButton_OnClicked(object sender, EventArgs e)
         {
-            try
-            {
-                if (PopupNavigation.Instance.PopupStack.Count != 0)
-                    await PopupNavigation.Instance.PopAllAsync();
-
-                // Same URL and flag handling as on appearing, letting the user reopen the browser
-                // on demand.
-                await Browser.OpenAsync("https://portal.hospital.example/?inDRAVEREXMapp=" + _propetualSignOnGuid, BrowserLaunchMode.SystemPreferred);
-                BrowserDidAppear = true;
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine(ex);
-            }
+            VamsConsentPage_Appearing(sender, e);
         }
 
     }

@@ -58,23 +58,9 @@ namespace Wayfinder.Views
         /// <summary>
         /// Reopens the booking site on demand, with the same steps as appearing.
         /// </summary>
-        private async void ReloadButton_OnClicked(object sender, EventArgs e)
+        private void ReloadButton_OnClicked(object sender, EventArgs e)
         {
-            try
-            {
-                if (PopupNavigation.Instance.PopupStack.Count > 0)
-                {
-                    await PopupNavigation.Instance.PopAllAsync();
-                }
-
-                await Browser.OpenAsync($"https://doctors.hospital.example/?inDRAVEREXMapp={_propetualSignOnGuid}", BrowserLaunchMode.SystemPreferred);
-
-                BrowserDidAppear = true;
-            }
-            catch (Exception ex)
-            {
-                System.Console.WriteLine(ex);
-            }
+            BrowserPage_Appearing(sender, e);
         }
     }
 }

@@ -41,16 +41,9 @@ namespace Wayfinder.Views
             }
         }
 
-        async void ReloadButton_OnClicked(object sender, EventArgs e)
+        void ReloadButton_OnClicked(object sender, EventArgs e)
         {
-            try
-            {
-                await OpenConsentFormAsync();
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine(ex);
-            }
+            VamsConsentPage_Appearing(sender, e);
         }
 
         private static async Task OpenConsentFormAsync()
