@@ -151,7 +151,7 @@ namespace Wayfinder.Droid
         [Java.Interop.Export("MapButtonClick")]
         public async void MapButtonClick(Android.Views.View v)
         {
-            MapSearchBox mbs = App.MapSearchBox;
+            MapSearchBox searchBox = App.MapSearchBox;
 
                 // With no popup open, the search box is pushed directly. Otherwise every popup is
                 // closed first, so the box ends up alone on the stack.
@@ -159,7 +159,7 @@ namespace Wayfinder.Droid
                 {
                     try
                     {
-                        await PopupNavigation.Instance.PushAsync(mbs);
+                        await PopupNavigation.Instance.PushAsync(searchBox);
                     }
                     catch (Exception ex)
                     {
@@ -169,7 +169,7 @@ namespace Wayfinder.Droid
                 else
                 {
                     await PopupNavigation.Instance.PopAllAsync();
-                    await PopupNavigation.Instance.PushAsync(mbs);
+                    await PopupNavigation.Instance.PushAsync(searchBox);
                 }
         }
 
@@ -225,7 +225,7 @@ namespace Wayfinder.Droid
             try
             {
                 // Notification channels exist only from API 26.
-                if ((int)Build.VERSION.SdkInt < (int)Android.OS.BuildVersionCodes.O)
+                if (Build.VERSION.SdkInt < BuildVersionCodes.O)
                 {
                     return;
                 }

@@ -661,18 +661,18 @@ namespace Wayfinder.Droid.Provider
         /// Reset both values so the leg for the newly chosen floor is always drawn. Floor values
         /// here are map indices, so index 30 becomes floor 3.
         /// </summary>
-        public void OnFloorUpdate(Building p0, int p1)
+        public void OnFloorUpdate(Building building, int floorIndex)
         {
             try
             {
                 LastFloorIndex = -1;
                 LastLegRendered = -1;
-                var position = new Location {Floor = p1 / 10};
-                MapLongPressPopUpPage.LongPressFloor = p1 / 10;
+                var floorLocation = new Location {Floor = floorIndex / 10};
+                MapLongPressPopUpPage.LongPressFloor = floorIndex / 10;
 
                 // doCallSetFloor is false: the user chose this floor, so it must not be changed
                 // back, and there is no real position to reroute from.
-                RenderNextLegOfRoute(position, false);
+                RenderNextLegOfRoute(floorLocation, false);
             }
             catch (Exception e)
             {

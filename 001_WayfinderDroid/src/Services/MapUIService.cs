@@ -53,7 +53,7 @@ namespace Wayfinder.Droid.Services
             SearchResultsReceived?.Invoke(this, new SearchResultsReceivedEventArgs { SearchResults = results });
         }
 
-        public void AnimateCamera(Location locationToAnimateTo, bool updateHeading = false, int AnimateTimeInMilliseconds = 200)
+        public void AnimateCamera(Location locationToAnimateTo, bool updateHeading = false, int animateTimeInMilliseconds = 200)
         {
             MainThread.BeginInvokeOnMainThread(() =>
             {
@@ -67,7 +67,7 @@ namespace Wayfinder.Droid.Services
                 var update = updateHeading
                     ? CameraUpdateFactory.NewCameraPosition(new CameraPosition(target, CameraZoom, 0, locationToAnimateTo.HeadingInDegrees))
                     : CameraUpdateFactory.NewLatLngZoom(target, CameraZoom);
-                map.AnimateCamera(update, AnimateTimeInMilliseconds, null);
+                map.AnimateCamera(update, animateTimeInMilliseconds, null);
             });
         }
 
