@@ -15,10 +15,10 @@ namespace Wayfinder.Interfaces
         void SearchLocations(string searchText, Location location, int floor);
 
         /// <summary>
-        /// AnimateTimeInMilliseconds defaults to 200; updateHeading defaults to false, so the
+        /// animateTimeInMilliseconds defaults to 200; updateHeading defaults to false, so the
         /// camera heading changes only when asked.
         /// </summary>
-        void AnimateCamera(Location locationToAnimateTo, bool updateHeading = false, int AnimateTimeInMilliseconds = 200);
+        void AnimateCamera(Location locationToAnimateTo, bool updateHeading = false, int animateTimeInMilliseconds = 200);
 
         void ClearRoute();
 
