@@ -20,7 +20,7 @@ namespace Wayfinder
     public partial class App : Application
     {
         public static LoadingPopUpPage LoadingPopUp { get; set; } = new LoadingPopUpPage();
-        public static InternetPopUpPage InternetPoPUp { get; set; } = new InternetPopUpPage();
+        public static InternetPopUpPage InternetPopUp { get; set; } = new InternetPopUpPage();
         public static MapLongPressPopUpPage MapLongPressPopUp { get; set; } = new MapLongPressPopUpPage();
         public static SettingsPagePopUp SettingsPagePopUp { get; set; } = new SettingsPagePopUp();
         public static InvalidIdPopUpPage InvalidIdPopUp { get; set; } = new InvalidIdPopUpPage();

@@ -26,7 +26,7 @@ namespace Wayfinder
         /// Static, so every AppShell instance sends the same value to the portal and scheduling
         /// pages.
         /// </summary>
-        private static string _propetualSignOnGuid = "<SIGN_ON_GUID>";
+        private static string _perpetualSignOnGuid = "<SIGN_ON_GUID>";
         private string _facilityLabelText;
         public string FacilityLabelText
         {
@@ -235,7 +235,7 @@ namespace Wayfinder
             {
                 // The sign-on value is appended unencoded as a query parameter. Failures are only
                 // written to the console and the user sees nothing.
-                await Browser.OpenAsync("https://portal.hospital.example/?inDRAVEREXMapp=" + _propetualSignOnGuid);
+                await Browser.OpenAsync("https://portal.hospital.example/?inDRAVEREXMapp=" + _perpetualSignOnGuid);
             }
             catch (Exception ex)
             {
@@ -247,7 +247,7 @@ namespace Wayfinder
         {
             try
             {
-                await Browser.OpenAsync("https://doctors.hospital.example/?inDRAVEREXMapp=" + _propetualSignOnGuid);
+                await Browser.OpenAsync("https://doctors.hospital.example/?inDRAVEREXMapp=" + _perpetualSignOnGuid);
             }
             catch (Exception ex)
             {

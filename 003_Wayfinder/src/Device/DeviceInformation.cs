@@ -46,7 +46,7 @@ namespace Wayfinder.Devices
             return DeviceDisplay.MainDisplayInfo.Width;
         }
 
-        public static double GetScreeHeight()
+        public static double GetScreenHeight()
         {
             return DeviceDisplay.MainDisplayInfo.Height;
         }

@@ -68,7 +68,7 @@ namespace Wayfinder.Services
         public static Location UserCurrentLocation { get; set; } = new Location() { Latitude = 39.6529612, Longitude = -79.9569941 };
         public const int BlueDotTimerUpdateFrequencyInMilliseconds = 100;
         public const double DistanceInMilesForReRouting = 0.02;
-        private static DateTime lastkHit = DateTime.UtcNow;
+        private static DateTime lastHit = DateTime.UtcNow;
         public static bool IsMovementPaused = false;
         public static List<BeaconWatcher> MyBeaconWatchers = new List<BeaconWatcher>();
         private static object myBluetoothStartLock = new object();
@@ -266,8 +266,8 @@ namespace Wayfinder.Services
                     // so the average covers about the last 11 intervals.
                     if(currentBeaconWatcher.UrlId == 355)
                     {
-                        TimeSpan ts = DateTime.UtcNow - lastkHit;
-                        lastkHit = DateTime.UtcNow;
+                        TimeSpan ts = DateTime.UtcNow - lastHit;
+                        lastHit = DateTime.UtcNow;
 
                         if (TotalCount > 10)
                         {
@@ -307,7 +307,7 @@ namespace Wayfinder.Services
                                 // All histories are cleared once a pin drops. Every beacon must
                                 // then collect MinRequiredRssiValuesForHit fresh readings before
                                 // it can trigger again.
-                                ClearBeaconWatcherHistroy();
+                                ClearBeaconWatcherHistory();
 
                                 // The previous hit is still held in LastBeaconWatcherHit here. The
                                 // prediction depends on it, so this call must come before
@@ -370,7 +370,7 @@ namespace Wayfinder.Services
                         // so a slow network cannot hold up packet handling.
                         if(prefetchFailure != null)
                         {
-                            _ = Task.Run(async () => await SenddPFFDataToServer(prefetchFailure));
+                            _ = Task.Run(async () => await SendPrefetchFailureToServer(prefetchFailure));
                         }
                     }
 
@@ -383,7 +383,7 @@ namespace Wayfinder.Services
             }
         }
 
-        private static async Task SenddPFFDataToServer(BeaconPrefetchFailure prefetchFailure)
+        private static async Task SendPrefetchFailureToServer(BeaconPrefetchFailure prefetchFailure)
         {
             try
             {
@@ -398,7 +398,7 @@ namespace Wayfinder.Services
         /// <summary>
         /// Resets the history that is used to determine what fallback beacons exist
         /// </summary>
-        private static void ClearBeaconWatcherHistroy()
+        private static void ClearBeaconWatcherHistory()
         {
             BeaconHistories.Clear();
         }
@@ -535,7 +535,7 @@ namespace Wayfinder.Services
         /// <returns></returns>
         public static List<Location> CreateRoutePoints(Location point1, Location point2, int numberOfSplits)
         {
-            var routePointLector = new List<Location>();
+            var routePoints = new List<Location>();
 
             try
             {
@@ -547,12 +547,12 @@ namespace Wayfinder.Services
 
                 if (numberOfSplits > 0)
                 {
-                    routePointLector.AddRange(CreateRoutePoints(point1, midPoint, numberOfSplits));
+                    routePoints.AddRange(CreateRoutePoints(point1, midPoint, numberOfSplits));
                     // Created is stamped when the point is added. SmoothDotAsync later replays
                     // points in this order.
                     midPoint.Created = DateTime.UtcNow;
-                    routePointLector.Add(midPoint);
-                    routePointLector.AddRange(CreateRoutePoints(midPoint, point2, numberOfSplits));
+                    routePoints.Add(midPoint);
+                    routePoints.AddRange(CreateRoutePoints(midPoint, point2, numberOfSplits));
                 }
             }
             catch (Exception ex)
@@ -560,7 +560,7 @@ namespace Wayfinder.Services
                 Console.WriteLine("***EXCEPTION: " + ex);
             }
 
-            return routePointLector;
+            return routePoints;
         }
 
         /// <summary>

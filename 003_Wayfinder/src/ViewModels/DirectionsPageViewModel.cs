@@ -141,16 +141,16 @@ namespace Wayfinder.ViewModels
             {
                 if (Xamarin.Forms.Device.RuntimePlatform == "iOS")
                 {
-                    // If GetScreeHeight returns an integer type, the division truncates. The
+                    // If GetScreenHeight returns an integer type, the division truncates. The
                     // divisors used elsewhere, 6.5 and 2.75, are doubles and keep the fraction.
-                    ScreenHeight = (DeviceInformation.GetScreeHeight() / 4).ToString();
+                    ScreenHeight = (DeviceInformation.GetScreenHeight() / 4).ToString();
                     ScreenWidth = (DeviceInformation.GetScreenWidth() / 2).ToString();
                     ImgHeight = "90";
                     CardWidth = "150";
                 }
                 else if (Xamarin.Forms.Device.RuntimePlatform == "Android")
                 {
-                    ScreenHeight = (DeviceInformation.GetScreeHeight() / 7).ToString();
+                    ScreenHeight = (DeviceInformation.GetScreenHeight() / 7).ToString();
                     ScreenWidth = (DeviceInformation.GetScreenWidth() / 3).ToString();
                     ImgHeight = "90";
                     CardWidth = "150";
@@ -162,14 +162,14 @@ namespace Wayfinder.ViewModels
             {
                 if (Xamarin.Forms.Device.RuntimePlatform == "iOS")
                 {
-                    ScreenHeight = (DeviceInformation.GetScreeHeight() / 6.5).ToString();
+                    ScreenHeight = (DeviceInformation.GetScreenHeight() / 6.5).ToString();
                     ScreenWidth = (DeviceInformation.GetScreenWidth() / 3).ToString();
                     ImgHeight = "150";
                     CardWidth = "200";
                 }
                 else if (Xamarin.Forms.Device.RuntimePlatform == "Android")
                 {
-                    ScreenHeight = (DeviceInformation.GetScreeHeight() / 6.5).ToString();
+                    ScreenHeight = (DeviceInformation.GetScreenHeight() / 6.5).ToString();
                     ScreenWidth = (DeviceInformation.GetScreenWidth() / 2.75).ToString();
                     ImgHeight = "150";
                     CardWidth = "200";

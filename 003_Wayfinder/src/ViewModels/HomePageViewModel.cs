@@ -56,8 +56,8 @@ namespace Wayfinder.ViewModels
 
 
 
-        ObservableCollection<SoleModel> _newsCollection = new ObservableCollection<SoleModel>();
-        public ObservableCollection<SoleModel> NewsCollection
+        ObservableCollection<NewsModel> _newsCollection = new ObservableCollection<NewsModel>();
+        public ObservableCollection<NewsModel> NewsCollection
         {
             get
             {
@@ -208,13 +208,13 @@ namespace Wayfinder.ViewModels
                 string result = await HttpClientService.GetMobileNewsAsync();
                 // The response is parsed twice: once into an object, then reparsed from its string
                 // form into a JObject.
-                var wrappedRespose = JsonConvert.DeserializeObject(result);
-                if (wrappedRespose != null)
+                var wrappedResponse = JsonConvert.DeserializeObject(result);
+                if (wrappedResponse != null)
                 {
                     string summary = string.Empty;
                     string image = string.Empty;
                     string url = string.Empty;
-                    JObject obj = JObject.Parse(wrappedRespose.ToString());
+                    JObject obj = JObject.Parse(wrappedResponse.ToString());
                     // If Stories is missing, stories is null and nothing is added. If Stories is
                     // not an array, the cast throws and the catch handles it.
                     JArray stories = (JArray)obj.SelectToken("Stories");
@@ -228,7 +228,7 @@ namespace Wayfinder.ViewModels
                             image = (string)wrapper.SelectToken("Image");
                             url = (string)wrapper.SelectToken("Url");
 
-                            SoleModel newsModel = new SoleModel()
+                            NewsModel newsModel = new NewsModel()
                             {
                                 Summary = summary,
                                 Image = image,
@@ -259,7 +259,7 @@ namespace Wayfinder.ViewModels
             if (DeviceInformation.IsSmallDevice)
             {
                 // Worked example: on a small screen 800 high, ScreenHeight is 800 / 4 = 200.
-                ScreenHeight = (DeviceInformation.GetScreeHeight() / 4).ToString();
+                ScreenHeight = (DeviceInformation.GetScreenHeight() / 4).ToString();
                 ScreenWidth = (DeviceInformation.GetScreenWidth() / 2).ToString();
                 ImgHeight = "110";
                 CardWidth = "150";
@@ -281,7 +281,7 @@ namespace Wayfinder.ViewModels
             }
             else
             {
-                ScreenHeight = (DeviceInformation.GetScreeHeight() / 6.5).ToString();
+                ScreenHeight = (DeviceInformation.GetScreenHeight() / 6.5).ToString();
                 ScreenWidth = (DeviceInformation.GetScreenWidth() / 3).ToString();
                 ImgHeight = "110";
                 CardWidth = "200";

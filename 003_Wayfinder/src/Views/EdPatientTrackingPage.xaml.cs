@@ -77,7 +77,7 @@ namespace Wayfinder.Views
                     else
                     {
                         if (Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count == 0)
-                            await PopupNavigation.Instance.PushAsync(App.InternetPoPUp);
+                            await PopupNavigation.Instance.PushAsync(App.InternetPopUp);
                     }
                 }
                 else

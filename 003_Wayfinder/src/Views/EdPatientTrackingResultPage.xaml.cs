@@ -134,7 +134,7 @@ namespace Wayfinder.Views
             try
             {
                 if (Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count == 0)
-                    await Rg.Plugins.Popup.Services.PopupNavigation.Instance.PushAsync(App.InternetPoPUp);
+                    await Rg.Plugins.Popup.Services.PopupNavigation.Instance.PushAsync(App.InternetPopUp);
             }
             catch (Exception ex)
             {

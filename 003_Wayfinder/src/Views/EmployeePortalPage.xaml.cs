@@ -9,7 +9,7 @@ namespace Wayfinder.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class EmployeePortalPage
     {
-        private static readonly string _propetualSignOnGuid = "YOUR_SIGN_ON_GUID";
+        private static readonly string _perpetualSignOnGuid = "YOUR_SIGN_ON_GUID";
         public static bool BrowserDidAppear { get; set; } = false;
         public EmployeePortalPage()
         {
@@ -41,7 +41,7 @@ namespace Wayfinder.Views
                 if (PopupNavigation.Instance.PopupStack.Count != 0)
                     await PopupNavigation.Instance.PopAllAsync();
                 
-                await Browser.OpenAsync("https://portal.hospital.example/?inDRAVEREXMapp=" + _propetualSignOnGuid, BrowserLaunchMode.SystemPreferred);
+                await Browser.OpenAsync("https://portal.hospital.example/?inDRAVEREXMapp=" + _perpetualSignOnGuid, BrowserLaunchMode.SystemPreferred);
                 // Set only after OpenAsync completes without throwing; a failure leaves the
                 // previous value.
                 BrowserDidAppear = true;

@@ -11,7 +11,7 @@ namespace Wayfinder.Views
         /// Nothing in this class reads or writes it.
         /// </summary>
         public static bool isLoading = false;
-        private static string _propetualSignOnGuid = "YOUR_SIGN_ON_GUID";
+        private static string _perpetualSignOnGuid = "YOUR_SIGN_ON_GUID";
         
         public EmployeeTermsPage()
         {
@@ -36,7 +36,7 @@ namespace Wayfinder.Views
             try
             {
                 // The query string carries the same sign-on value the employee portal page sends.
-                employeeWebView.Source = "https://portal.hospital.example/CovidAssessment/TermsConditions/?inDRAVEREXMapp=" + _propetualSignOnGuid;
+                employeeWebView.Source = "https://portal.hospital.example/CovidAssessment/TermsConditions/?inDRAVEREXMapp=" + _perpetualSignOnGuid;
             }
             catch (Exception ex)
             {

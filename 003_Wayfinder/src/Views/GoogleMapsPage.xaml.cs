@@ -233,7 +233,7 @@ namespace Wayfinder.Views
                     {
                         if (PopupNavigation.Instance.PopupStack.Count == 0)
                         {
-                            await PopupNavigation.Instance.PushAsync(App.InternetPoPUp);
+                            await PopupNavigation.Instance.PushAsync(App.InternetPopUp);
                         }
 
                         IsInitListening = false;

@@ -48,7 +48,7 @@ namespace Wayfinder.Views
         {
             // Only the first selected item is read; the XAML sets SelectionMode to Single, so at
             // most one item is selected.
-            string link = ((SoleModel)e.CurrentSelection[0]).Url;
+            string link = ((NewsModel)e.CurrentSelection[0]).Url;
             try
             {
                 // Only iOS and Android open the link; on any other platform the selection does

@@ -8,7 +8,7 @@ namespace Wayfinder.Views
 {
     public partial class OpenSchedulingPage : ContentPage
     {
-        private static readonly string _propetualSignOnGuid = "YOUR_SIGN_ON_GUID";
+        private static readonly string _perpetualSignOnGuid = "YOUR_SIGN_ON_GUID";
         public static bool BrowserDidAppear { get; set; } = false;
 
         public OpenSchedulingPage()
@@ -45,7 +45,7 @@ namespace Wayfinder.Views
                     await PopupNavigation.Instance.PopAllAsync();
                 }
 
-                await Browser.OpenAsync($"https://doctors.hospital.example/?inDRAVEREXMapp={_propetualSignOnGuid}", BrowserLaunchMode.SystemPreferred);
+                await Browser.OpenAsync($"https://doctors.hospital.example/?inDRAVEREXMapp={_perpetualSignOnGuid}", BrowserLaunchMode.SystemPreferred);
 
                 BrowserDidAppear = true;
             }

@@ -77,7 +77,7 @@ namespace Wayfinder.Views
                     else
                     {
                         if (PopupNavigation.Instance.PopupStack.Count <= 0)
-                            await PopupNavigation.Instance.PushAsync(App.InternetPoPUp, true);
+                            await PopupNavigation.Instance.PushAsync(App.InternetPopUp, true);
                     }
                 }
                 else

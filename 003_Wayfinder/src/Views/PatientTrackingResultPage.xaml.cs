@@ -175,7 +175,7 @@ using Wayfinder.MobileAppService.Models;
                 // popup.
                 if (PopupNavigation.Instance.PopupStack.Count == 0)
                 {
-                    await PopupNavigation.Instance.PushAsync(App.InternetPoPUp, true);
+                    await PopupNavigation.Instance.PushAsync(App.InternetPopUp, true);
                 }
             }
             catch (Exception e)

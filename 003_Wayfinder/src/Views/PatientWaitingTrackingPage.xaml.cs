@@ -98,7 +98,7 @@ namespace Wayfinder.Views
                     {
                         if (PopupNavigation.Instance.PopupStack.Count == 0)
                         {
-                            await PopupNavigation.Instance.PushAsync(App.InternetPoPUp, true);
+                            await PopupNavigation.Instance.PushAsync(App.InternetPopUp, true);
                         }
                     }
                 }

@@ -118,7 +118,7 @@ namespace Wayfinder.Views {
             // Pushes the popup only when the stack is empty, so repeated calls never stack a
             // second copy.
             if (PopupNavigation.Instance.PopupStack.Count == 0) {
-               await PopupNavigation.Instance.PushAsync(App.InternetPoPUp);
+               await PopupNavigation.Instance.PushAsync(App.InternetPopUp);
             }
          } catch (Exception exception) {
             Console.WriteLine("***EXCEPTION: " + exception);

@@ -124,7 +124,7 @@ namespace Wayfinder.Views.PopUps
             return _footerImageSource;
         }
 
-        private void wl(object sender, TextChangedEventArgs e)
+        private void MapSearchBar_TextChanged(object sender, TextChangedEventArgs e)
         {
             // Each keystroke sends a new search from the visitor's current position and floor;
             // results come back through the results event.

@@ -3,7 +3,7 @@ namespace Wayfinder.ViewModels
     /// <summary>
     /// One news story of the home page: its summary, picture and link.
     /// </summary>
-    public class SoleModel
+    public class NewsModel
     {
         public string Summary { get; set; }
         public string Image { get; set; }
