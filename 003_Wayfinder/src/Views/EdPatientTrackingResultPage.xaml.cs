@@ -18,13 +18,13 @@ namespace Wayfinder.Views
         /// </summary>
         private static Timer patientStatusUpdateTimer { get; set; } = new Timer();
         public static bool PushNotificationOptIn = true;
-        static EdPatientTrackingResultPage patientTrackingResultPage = null;
+        static EdPatientTrackingResultPage edPatientTrackingResultPage = null;
         public EdPatientTrackingResultPage()
         {
             InitializeComponent();
             // The static reference lets the static timer callback reach the most recently created
             // page.
-            patientTrackingResultPage = this;
+            edPatientTrackingResultPage = this;
             Appearing += EdPatientTrackingResultPage_Appearing;
         }
 
@@ -40,15 +40,15 @@ namespace Wayfinder.Views
             MainThread.BeginInvokeOnMainThread(() => {
                 try
                 {
-                    if (patientTrackingResultPage != null)
+                    if (edPatientTrackingResultPage != null)
                     {
-                        patientTrackingResultPage.FacilityLabel.Text = EdPatientTrackingPage.PatientStatus?.Department;
-                        patientTrackingResultPage.LocationLabel.Text = EdPatientTrackingPage.PatientStatus?.Status;
-                        patientTrackingResultPage.DateTimeLabel.Text = EdPatientTrackingPage.PatientStatus?.CreatedDate.ToString();
-                        patientTrackingResultPage.PatientNumber.Text = EdPatientTrackingPage.PatientNumber;
+                        edPatientTrackingResultPage.FacilityLabel.Text = EdPatientTrackingPage.PatientStatus?.Department;
+                        edPatientTrackingResultPage.LocationLabel.Text = EdPatientTrackingPage.PatientStatus?.Status;
+                        edPatientTrackingResultPage.DateTimeLabel.Text = EdPatientTrackingPage.PatientStatus?.CreatedDate.ToString();
+                        edPatientTrackingResultPage.PatientNumber.Text = EdPatientTrackingPage.PatientNumber;
                         // Throws when PatientStatus or its Color is null or not a valid hex
                         // string; the catch leaves the earlier labels already updated.
-                        patientTrackingResultPage.StatusBox.BackgroundColor = Color.FromHex(EdPatientTrackingPage.PatientStatus.Color);
+                        edPatientTrackingResultPage.StatusBox.BackgroundColor = Color.FromHex(EdPatientTrackingPage.PatientStatus.Color);
                     }
                 }
                 catch (Exception ex)

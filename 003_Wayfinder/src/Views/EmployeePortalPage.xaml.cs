@@ -17,11 +17,11 @@ namespace Wayfinder.Views
 
             // Every appearance reopens the portal in the system browser, and every disappearance
             // returns to the home page.
-            Appearing += VamsConsentPage_Appearing;
-            Disappearing += VamsConsentPage_Disappearing;
+            Appearing += EmployeePortalPage_Appearing;
+            Disappearing += EmployeePortalPage_Disappearing;
         }
 
-        private async void VamsConsentPage_Disappearing(object sender, EventArgs e)
+        private async void EmployeePortalPage_Disappearing(object sender, EventArgs e)
         {
             // Any popup still showing is closed before routing away so it doesn't cover the home
             // page.
@@ -32,7 +32,7 @@ namespace Wayfinder.Views
             await Shell.Current.GoToAsync("//HomePage");
         }
 
-        private async void VamsConsentPage_Appearing(object sender, EventArgs e)
+        private async void EmployeePortalPage_Appearing(object sender, EventArgs e)
         {
             try
             {
@@ -58,7 +58,7 @@ namespace Wayfinder.Views
         /// </summary>
         void ReloadButton_OnClicked(object sender, EventArgs e)
         {
-            VamsConsentPage_Appearing(sender, e);
+            EmployeePortalPage_Appearing(sender, e);
         }
 
     }

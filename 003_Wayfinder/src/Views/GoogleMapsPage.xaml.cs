@@ -40,7 +40,7 @@ namespace Wayfinder.Views
         /// Shared toolbar button. The constructor subscribes to its Clicked event, and its ClassId
         /// tells it apart from other toolbar items.
         /// </summary>
-        public static ToolbarItem Item = new ToolbarItem { ClassId = "NavigationExitButton" };
+        public static ToolbarItem NavigationExitButton = new ToolbarItem { ClassId = "NavigationExitButton" };
         public GoogleMapsPage()
         {
 
@@ -51,7 +51,7 @@ namespace Wayfinder.Views
                 
                 if (_mapUiService == null)
                     _mapUiService = DependencyService.Get<IMapUIService>();
-                Item.Clicked += OnItemClicked;
+                NavigationExitButton.Clicked += OnNavigationExitButtonClicked;
                 Appearing += async (sender, e) =>
                 {
                     await GoogleMapsPage_Appearing(sender, e);
@@ -124,11 +124,11 @@ namespace Wayfinder.Views
         {
             // Only a facility that is found and disabled redirects away. An unknown facility name
             // lets the page load normally.
-            Facility IsFacilityEnabled = App.Facilities.FirstOrDefault(x => x.Name == App.FacilityPreference);
+            Facility facility = App.Facilities.FirstOrDefault(x => x.Name == App.FacilityPreference);
 
-            if (IsFacilityEnabled != null)
+            if (facility != null)
             {
-                if (!IsFacilityEnabled.Enabled)
+                if (!facility.Enabled)
                 {
                     // The navigation is queued on the main thread, and this method returns without
                     // waiting for it.
@@ -159,20 +159,20 @@ namespace Wayfinder.Views
             try
             {
                 base.OnAppearing();
-                Facility SelectedFacility = App.Facilities.FirstOrDefault(x => x.Name.Trim() == App.FacilityPreference.Trim());
-                if (SelectedFacility != null)
+                Facility selectedFacility = App.Facilities.FirstOrDefault(x => x.Name.Trim() == App.FacilityPreference.Trim());
+                if (selectedFacility != null)
                 {
-                    Application.Current.Properties["SelectedFacilityId"] = SelectedFacility.FacilityId;
-                    _mapUiService.SetMapApiKey(SelectedFacility.MapsIndoorsAPIKey);
+                    Application.Current.Properties["SelectedFacilityId"] = selectedFacility.FacilityId;
+                    _mapUiService.SetMapApiKey(selectedFacility.MapsIndoorsAPIKey);
                 }
                 
-                if (SelectedFacility != null)
+                if (selectedFacility != null)
                 {
                     // Changes the shared location object in place. When no facility matches, the
                     // previous position is kept and still passed on.
-                    BeaconService.UserCurrentLocation.Latitude = SelectedFacility.StartNavLatititude;
-                    BeaconService.UserCurrentLocation.Longitude = SelectedFacility.StartNavLongitude;
-                    BeaconService.UserCurrentLocation.Floor = SelectedFacility.StartFloor;
+                    BeaconService.UserCurrentLocation.Latitude = selectedFacility.StartNavLatititude;
+                    BeaconService.UserCurrentLocation.Longitude = selectedFacility.StartNavLongitude;
+                    BeaconService.UserCurrentLocation.Floor = selectedFacility.StartFloor;
 
                 }
                 
@@ -280,18 +280,18 @@ namespace Wayfinder.Views
             {
                 if (Device.RuntimePlatform == "Android")
                 {
-                    Item.IconImageSource = null;
-                    Item.Text = "EXIT";
+                    NavigationExitButton.IconImageSource = null;
+                    NavigationExitButton.Text = "EXIT";
                 }
 
 
                 // The ClassId match stops repeated appearances from adding the button twice. It is
                 // added only while navigation mode is on.
-                if (PageInstance.ToolbarItems.All(c => c.ClassId != Item.ClassId))
+                if (PageInstance.ToolbarItems.All(c => c.ClassId != NavigationExitButton.ClassId))
                 {
                     if (NavigationModeEnabled)
                     {
-                        PageInstance.ToolbarItems.Add(Item);
+                        PageInstance.ToolbarItems.Add(NavigationExitButton);
                     }
                 }
 
@@ -302,7 +302,7 @@ namespace Wayfinder.Views
 
             }
         }
-        public void OnItemClicked(object sender, EventArgs e)
+        public void OnNavigationExitButtonClicked(object sender, EventArgs e)
         {
             try
             {
@@ -310,9 +310,9 @@ namespace Wayfinder.Views
                 // Cleared so that later appearances do not put the exit button back.
                 NavigationModeEnabled = false;
                 PageInstance.Title = "";
-                if (PageInstance.ToolbarItems.Any(c => c.ClassId == Item.ClassId))
+                if (PageInstance.ToolbarItems.Any(c => c.ClassId == NavigationExitButton.ClassId))
                 {
-                    PageInstance.ToolbarItems.Remove(Item);
+                    PageInstance.ToolbarItems.Remove(NavigationExitButton);
                 }
 
             }

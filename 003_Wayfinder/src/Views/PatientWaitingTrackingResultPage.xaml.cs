@@ -24,14 +24,14 @@ namespace Wayfinder.Views {
       /// Holds the most recently constructed page, so the static timer callback only ever updates
       /// that instance.
       /// </summary>
-      private static PatientWaitingTrackingResultPage _patientTrackingResultPage = null;
+      private static PatientWaitingTrackingResultPage _patientWaitingTrackingResultPage = null;
       public PatientWaitingTrackingResultPage() {
          InitializeComponent();
-         _patientTrackingResultPage = this;
-         Appearing += EdPatientTrackingResultPage_Appearing;
+         _patientWaitingTrackingResultPage = this;
+         Appearing += PatientWaitingTrackingResultPage_Appearing;
       }
 
-      private void EdPatientTrackingResultPage_Appearing(object sender, EventArgs e) {
+      private void PatientWaitingTrackingResultPage_Appearing(object sender, EventArgs e) {
          // Refreshes the labels from the last fetched status whenever the page is shown again,
          // without waiting for the next tick.
          UpdatePatientStatusUi();
@@ -42,13 +42,13 @@ namespace Wayfinder.Views {
          // marshalled onto the UI thread.
          MainThread.BeginInvokeOnMainThread(() => {
             try {
-               if (_patientTrackingResultPage != null) {
-                  _patientTrackingResultPage.LocationLabel.Text = PatientWaitingTrackingPage.PatientStatus?.Status;
-                  _patientTrackingResultPage.DateTimeLabel.Text = PatientWaitingTrackingPage.PatientStatus?.CreatedDate.ToString();
-                  _patientTrackingResultPage.PatientNumber.Text = PatientWaitingTrackingPage.PatientNumber;
+               if (_patientWaitingTrackingResultPage != null) {
+                  _patientWaitingTrackingResultPage.LocationLabel.Text = PatientWaitingTrackingPage.PatientStatus?.Status;
+                  _patientWaitingTrackingResultPage.DateTimeLabel.Text = PatientWaitingTrackingPage.PatientStatus?.CreatedDate.ToString();
+                  _patientWaitingTrackingResultPage.PatientNumber.Text = PatientWaitingTrackingPage.PatientNumber;
                   // Unlike the lines above, this dereferences PatientStatus without a null check,
                   // so a null status throws here and the catch logs it.
-                  _patientTrackingResultPage.StatusBox.BackgroundColor = Color.FromHex(PatientWaitingTrackingPage.PatientStatus.Color);
+                  _patientWaitingTrackingResultPage.StatusBox.BackgroundColor = Color.FromHex(PatientWaitingTrackingPage.PatientStatus.Color);
                }
             } catch (Exception e) {
                Console.WriteLine("***EXCEPTION: " + e);

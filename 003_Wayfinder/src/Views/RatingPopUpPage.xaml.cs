@@ -20,7 +20,7 @@ namespace Wayfinder.Views {
          InitializeComponent();
       }
 
-      private async Task InternetPopUpButton_ClickedAsync(object sender, EventArgs e) {
+      private async Task ClosePopUpAsync(object sender, EventArgs e) {
          // Pops only when something is on the stack; popping an empty stack would throw, and each
          // caller relies on this to close the rating popup.
          if (PopupNavigation.Instance.PopupStack.Count > 0) {
@@ -110,14 +110,14 @@ namespace Wayfinder.Views {
          StarButton4.ImageSource = "star_empty.png";
          StarButton5.ImageSource = "star_empty.png";
          await DisplayAlert("Thank You!", "Thank you for your feedback", "OK");
-         await InternetPopUpButton_ClickedAsync(sender, e);
+         await ClosePopUpAsync(sender, e);
          // The stars are cleared after the popup closes, so the same instance opens empty next
          // time.
          ResetStars();
       }
 
-      private async void DismissButton_OnClicked(object s, EventArgs e) {
-         await InternetPopUpButton_ClickedAsync(s, e);
+      private async void DismissButton_OnClicked(object sender, EventArgs e) {
+         await ClosePopUpAsync(sender, e);
          // The next prompt is put off for 5 days, against 1 day for remind-later, which suggests
          // the stored date is when the popup may show again.
          Preferences.Set("Rating_Date_Key", DateTime.Now.AddDays(5));
@@ -131,7 +131,7 @@ namespace Wayfinder.Views {
          StarButton4.ImageSource = "star_empty.png";
          StarButton5.ImageSource = "star_empty.png";
          await DisplayAlert("Thank You!", "Thank you for your feedback", "OK");
-         await InternetPopUpButton_ClickedAsync(sender, e);
+         await ClosePopUpAsync(sender, e);
          ResetStars();
       }
       
@@ -143,7 +143,7 @@ namespace Wayfinder.Views {
          StarButton4.ImageSource = "star_empty.png";
          StarButton5.ImageSource = "star_empty.png";
          await DisplayAlert("Thank You!", "Thank you for your feedback", "OK");
-         await InternetPopUpButton_ClickedAsync(sender, e);
+         await ClosePopUpAsync(sender, e);
          ResetStars();
       }
 
@@ -174,7 +174,7 @@ namespace Wayfinder.Views {
       private async Task FeedbackExternalBrowser(object sender, EventArgs e) {
          // The popup is closed before the browser opens, so it is not still open when the user
          // returns.
-         await InternetPopUpButton_ClickedAsync(sender, e);
+         await ClosePopUpAsync(sender, e);
 
          // Platforms other than iOS and Android match no case, so only the popup closes.
          switch (Device.RuntimePlatform) {
