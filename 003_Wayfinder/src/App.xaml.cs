@@ -86,19 +86,17 @@ namespace Wayfinder
         /** Getting facilities from the backend database */
         private static async Task UpdateFacilityTable()
         {
-            string FacilityName = Preferences.Get("Selected_Facility", null);
-            FacilityPreference = FacilityName;
+            string startFacility = Preferences.Get("Selected_Facility", null);
+            FacilityPreference = startFacility;
 
-            string startFacility = FacilityName;
-
-            Facility[] facility = JsonConvert.DeserializeObject<Facility[]>(await HttpClientService.GetFacilitiesAsync());
-            if (facility != null)
+            Facility[] downloadedFacilities = JsonConvert.DeserializeObject<Facility[]>(await HttpClientService.GetFacilitiesAsync());
+            if (downloadedFacilities != null)
             {
-                foreach (var list in facility)
+                foreach (var facility in downloadedFacilities)
                 {
                     // Entries are appended, not replaced. The shown code fills the list once, from
                     // the constructor.
-                    Facilities.Add(list);
+                    Facilities.Add(facility);
                 }
             }
             if (Facilities != null)

@@ -209,8 +209,8 @@ namespace Wayfinder
             // pickers.
             if (PopupNavigation.Instance.PopupStack.Count == 0)
             {
-                MenuPicker mp = new MenuPicker();
-                await PopupNavigation.Instance.PushAsync(mp, true);
+                MenuPicker menuPicker = new MenuPicker();
+                await PopupNavigation.Instance.PushAsync(menuPicker, true);
             }
         }
 

@@ -212,12 +212,12 @@ namespace Wayfinder.Services
                             {
                                 case BeaconFrameHelper.EddystoneFrameType.Url:
 
-                                    var batteryPercentageB = (beaconFrameBase as TlmEddystoneFrame)?.BatteryInMilliV;
+                                    var batteryInMilliV = (beaconFrameBase as TlmEddystoneFrame)?.BatteryInMilliV;
 
                                     break;
 
                                 case BeaconFrameHelper.EddystoneFrameType.Uid:
-                                    var beaconUIdFrame = (beaconFrameBase as UidEddystoneFrame).NamespaceIdAsNumber;
+                                    var namespaceId = (beaconFrameBase as UidEddystoneFrame).NamespaceIdAsNumber;
 
                                     break;
 
@@ -812,7 +812,7 @@ namespace Wayfinder.Services
             return false;
         }
 
-        public static BeaconWatcher GetHeadingBeacon(BeaconWatcher CurrentBeaconHit, BeaconWatcher LastBeaconHit)
+        public static BeaconWatcher GetHeadingBeacon(BeaconWatcher currentBeaconHit, BeaconWatcher lastBeaconHit)
         {
             BeaconWatcher headingBeacon = null;
 
@@ -820,15 +820,15 @@ namespace Wayfinder.Services
             {
                 // A direct match is tried first: a prefetch of the current beacon whose past
                 // beacon is the previous hit.
-                headingBeacon = CurrentBeaconHit.HeadingPrefetchs.Where(c => c.PastBeacon.UrlId == LastBeaconHit.UrlId)?.FirstOrDefault()?.PredictedHeadingBeacon ?? null;
+                headingBeacon = currentBeaconHit.HeadingPrefetchs.Where(c => c.PastBeacon.UrlId == lastBeaconHit.UrlId)?.FirstOrDefault()?.PredictedHeadingBeacon;
 
                 if (headingBeacon == null)
                 {
                     // As a fallback, the search looks one step further back. It picks the first
                     // prefetch whose past beacon itself lists the previous hit as a past beacon.
-                    foreach (var preFetch in CurrentBeaconHit.HeadingPrefetchs)
+                    foreach (var preFetch in currentBeaconHit.HeadingPrefetchs)
                     {
-                        if(preFetch.PastBeacon.HeadingPrefetchs.Where(c => c.PastBeacon.UrlId == LastBeaconHit.UrlId).FirstOrDefault() != null)
+                        if(preFetch.PastBeacon.HeadingPrefetchs.Where(c => c.PastBeacon.UrlId == lastBeaconHit.UrlId).FirstOrDefault() != null)
                         {
                             headingBeacon = preFetch.PredictedHeadingBeacon;
                                 

@@ -18,7 +18,7 @@ namespace Wayfinder.Services
         /// </summary>
         public static Location MidPoint(Location posA, Location posB)
         {
-            var MiddlePos = new Location() {Latitude = posB.Latitude, Longitude = posB.Longitude, HeadingInDegrees =  posB.HeadingInDegrees, Floor = posB.Floor};
+            var middlePos = new Location() {Latitude = posB.Latitude, Longitude = posB.Longitude, HeadingInDegrees =  posB.HeadingInDegrees, Floor = posB.Floor};
 
             // Identical points skip the math and return posB's coordinates unchanged. If the math
             // throws, posB's coordinates are also kept.
@@ -33,23 +33,23 @@ namespace Wayfinder.Services
 
                     var posALonRad = DegreeToRadian(posA.Longitude);
 
-                    var cosBLan = Math.Cos(posBLatRad);
+                    var cosBLat = Math.Cos(posBLatRad);
 
-                    var x = cosBLan * Math.Cos(dLon);
-                    var y = cosBLan * Math.Sin(dLon);
+                    var x = cosBLat * Math.Cos(dLon);
+                    var y = cosBLat * Math.Sin(dLon);
                     var lat3 = Math.Atan2(Math.Sin(posALatRad) + Math.Sin(posBLatRad), Math.Sqrt((Math.Cos(posALatRad) + x) * (Math.Cos(posALatRad) + x) + y * y));
                     // Adds an offset to A's longitude, and the sum is not wrapped back into
                     // -180..180.
                     var lon3 = posALonRad + Math.Atan2(y, Math.Cos(posALatRad) + x);
-                    MiddlePos.Latitude = RadianToDegree(lat3);
-                    MiddlePos.Longitude = RadianToDegree(lon3);
+                    middlePos.Latitude = RadianToDegree(lat3);
+                    middlePos.Longitude = RadianToDegree(lon3);
                 }
                 catch (Exception ex)
                 {
                     Console.WriteLine("***EXCEPTION: " + ex);
                 }
             }
-            return MiddlePos;
+            return middlePos;
         }
         public static double DegreeToRadian(double angle)
         {

@@ -25,7 +25,7 @@ namespace Wayfinder.ViewModels
         {
             Title = "Directions";
             OpenWebCommand = new Command(async () => await Browser.OpenAsync("https://aka.ms/xamarin-quickstart"));
-            GetDirectionsCommand = new Command<Facility>(GetIndexFromButton);
+            GetDirectionsCommand = new Command<Facility>(LaunchDirections);
 
             // A failed fetch or parse is logged, and the lists stay empty.
             _ = MakeApiCall().ContinueWith(t => Console.WriteLine("***EXCEPTION: " + t.Exception), TaskContinuationOptions.OnlyOnFaulted);
@@ -110,7 +110,7 @@ namespace Wayfinder.ViewModels
         /// Gets the tapped facility as the command parameter and builds a directions link from its
         /// coordinates. On any platform other than iOS or Android nothing opens.
         /// </summary>
-        private void GetIndexFromButton(Facility facilityObj)
+        private void LaunchDirections(Facility facility)
         {
             if(Xamarin.Forms.Device.RuntimePlatform == "iOS")
             {
@@ -118,14 +118,14 @@ namespace Wayfinder.ViewModels
                 MainThread.BeginInvokeOnMainThread(async () => {
                     // daddr is the destination. With no saddr, Apple Maps starts from the current
                     // location.
-                    await Launcher.OpenAsync($"http://maps.apple.com/?daddr={facilityObj.Latititude},{facilityObj.Longitude}&z=10&t=s");
+                    await Launcher.OpenAsync($"http://maps.apple.com/?daddr={facility.Latititude},{facility.Longitude}&z=10&t=s");
                 });
             }
             else if(Xamarin.Forms.Device.RuntimePlatform == "Android")
             {
                 MainThread.BeginInvokeOnMainThread(async () => {
                     // saddr=My+Location asks Google Maps to route from the device's position.
-                    await Launcher.OpenAsync($"https://www.google.com/maps?saddr=My+Location&daddr={facilityObj.Latititude},{facilityObj.Longitude}");
+                    await Launcher.OpenAsync($"https://www.google.com/maps?saddr=My+Location&daddr={facility.Latititude},{facility.Longitude}");
                 });
 
             }
@@ -195,25 +195,25 @@ namespace Wayfinder.ViewModels
                 // MapPinCollection again.
                 Facilities.Clear();
 
-                foreach (Facility x in parsedFacilities)
+                foreach (Facility facility in parsedFacilities)
                 {
-                    Facilities.Add(x);
+                    Facilities.Add(facility);
 
 
 
                     // The pin is placed from the same two coordinate fields that the directions
                     // link uses.
-                    Xamarin.Forms.Maps.Position option = new Xamarin.Forms.Maps.Position(x.Latititude, x.Longitude);
+                    Xamarin.Forms.Maps.Position position = new Xamarin.Forms.Maps.Position(facility.Latititude, facility.Longitude);
 
-                    MapPins myPin = new MapPins()
+                    MapPins pin = new MapPins()
                     {
-                        Position = option,
-                        Name = x.Name,
-                        StreetAddress = x.StreetAddress
+                        Position = position,
+                        Name = facility.Name,
+                        StreetAddress = facility.StreetAddress
                         
                     };
 
-                    MapPinCollection.Add(myPin);
+                    MapPinCollection.Add(pin);
 
 
                     

@@ -43,9 +43,9 @@ namespace Wayfinder.ViewModels
         /// </summary>
         void MpEventListener(object sender, EventArgs e)
         {
-            if (sender is Button x)
+            if (sender is Button button)
             {
-                FacilityLabelText = x.Text;
+                FacilityLabelText = button.Text;
 
 
             }

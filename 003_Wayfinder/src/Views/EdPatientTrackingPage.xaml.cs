@@ -33,9 +33,8 @@ namespace Wayfinder.Views
                 indicator.IsEnabled = true;
                 indicator.IsRunning = true;
                 indicator.IsVisible = true;
-                // True means "don't navigate"; it is cleared only when a response carries a
-                // non-empty Location.
-                var proceedToNextPage = true;
+                // Cleared only when a response carries a non-empty Location.
+                var patientNotFound = true;
                 
                 // Requires exactly four characters after trimming and a non-blank last name;
                 // anything else, including null input, shows the invalid-id popup.
@@ -52,7 +51,7 @@ namespace Wayfinder.Views
                         PatientStatus = await GetPatientStatus();
 
                         if (!string.IsNullOrEmpty(PatientStatus?.Location))
-                            proceedToNextPage = false;
+                            patientNotFound = false;
                         
                         // Throws when PatientStatus is null; the catch below swallows it, so a
                         // failed lookup falls through to the popup branches.
@@ -65,9 +64,9 @@ namespace Wayfinder.Views
 
                     // A status of "unknown" without a location means the number and name did not
                     // match; any other failure is treated as a connectivity problem.
-                    if (!proceedToNextPage)
+                    if (!patientNotFound)
                         await Navigation.PushAsync(new EdPatientTrackingResultPage());
-                    else if (proceedToNextPage && PatientStatus?.Status == "unknown")
+                    else if (patientNotFound && PatientStatus?.Status == "unknown")
                     {
                         // Popups are pushed only when none is showing, so repeated taps never
                         // stack them.

@@ -26,12 +26,12 @@ namespace Wayfinder.Views
             InitializeComponent();
             // Tapping the frames around the patient-status and map buttons goes to the same routes
             // as the buttons, so the whole tile responds.
-            var TapGestureRecognizer = new TapGestureRecognizer();
-            TapGestureRecognizer.Tapped += PatientStatusPage_ClickedAsync;
-            PatientStatusFrame.GestureRecognizers.Add(TapGestureRecognizer);
-            var TapGestureRecognizerMap = new TapGestureRecognizer();
-            TapGestureRecognizerMap.Tapped += TapGestureIndoorNav_Tapped;
-            IndoorNavFrame.GestureRecognizers.Add(TapGestureRecognizerMap);
+            var patientStatusTap = new TapGestureRecognizer();
+            patientStatusTap.Tapped += PatientStatusPage_ClickedAsync;
+            PatientStatusFrame.GestureRecognizers.Add(patientStatusTap);
+            var indoorNavTap = new TapGestureRecognizer();
+            indoorNavTap.Tapped += TapGestureIndoorNav_Tapped;
+            IndoorNavFrame.GestureRecognizers.Add(indoorNavTap);
         }
         async void TapGestureIndoorNav_Tapped(object sender, EventArgs e)
         {

@@ -26,11 +26,11 @@ namespace Wayfinder.Views
 
 				// Slot 0 takes the maps page built in XAML only on first construction. Later
 				// instances keep the earlier entry.
-				NavigationPage homeItem = MenuPages.ContainsKey(0) ? null : (NavigationPage)Detail;
+				NavigationPage mapsPage = MenuPages.ContainsKey(0) ? null : (NavigationPage)Detail;
 
 				if (!MenuPages.ContainsKey(0))
 				{
-					MenuPages.Add(0, homeItem);
+					MenuPages.Add(0, mapsPage);
 				}
 
 				Master.IconImageSource = "menu_50.png";

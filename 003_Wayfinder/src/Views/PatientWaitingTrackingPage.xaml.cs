@@ -33,11 +33,9 @@ namespace Wayfinder.Views
             {
                 // The last name is URL-encoded but the patient number is not. The submit handler
                 // makes sure the number is four characters after trimming.
-                PatientWaitingStatusResponse data = await HttpClientService.Get<PatientWaitingStatusResponse>(
+                return await HttpClientService.Get<PatientWaitingStatusResponse>(
                     HttpClientService.ApiUrl("https://mobile.hospital.example/Wayfinder/PatientWaitingTracking/" + PatientNumber + "/" + HttpUtility.UrlEncode(LastName)),
                      "application/json");
-
-                return data;
             }
             catch (Exception ex)
             {
@@ -56,7 +54,7 @@ namespace Wayfinder.Views
                 indicator.IsEnabled = true;
                 indicator.IsRunning = true;
                 indicator.IsVisible = true;
-                bool RecordFound = false;
+                bool recordFound = false;
 
                 // The code must be exactly four characters after trimming, and the last name must
                 // not be empty. Digits are not checked here.
@@ -75,7 +73,7 @@ namespace Wayfinder.Views
                         // A non-empty Location is what counts as a found record.
                         if (!string.IsNullOrEmpty(PatientStatus?.Location))
                         {
-                            RecordFound = true;
+                            recordFound = true;
                         }
                     }
                     catch (Exception ex)
@@ -83,11 +81,11 @@ namespace Wayfinder.Views
                         Console.WriteLine("***EXCEPTION: " + ex);
                     }
 
-                    if (RecordFound)
+                    if (recordFound)
                     {
                         await Navigation.PushAsync(new PatientWaitingTrackingResultPage());
                     }
-                    else if (!RecordFound && PatientStatus?.Status == "unknown")
+                    else if (!recordFound && PatientStatus?.Status == "unknown")
                     {
                         if (PopupNavigation.Instance.PopupStack.Count == 0)
                         {

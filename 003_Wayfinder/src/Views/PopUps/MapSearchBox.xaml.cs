@@ -20,7 +20,7 @@ namespace Wayfinder.Views.PopUps
         private static IMapUIService _mapUIService;
         private string _footerImageSource;
         private double _footerScale;
-        private List<SearchResult> _searchResult;
+        private List<SearchResult> _searchResults;
 
         public MapSearchBox()
         {
@@ -47,11 +47,11 @@ namespace Wayfinder.Views.PopUps
         {
             get
             {
-                return _searchResult;
+                return _searchResults;
             }
             set
             {
-                _searchResult = value;
+                _searchResults = value;
                 OnPropertyChanged("SearchResults");
             }
         }
