@@ -48,7 +48,7 @@ namespace Wayfinder.Views
             }
 
             // Return to the main/home page
-            MenuPage.MainMenu.SetPage(5);
+            MenuPage.MainMenu.SetPage((int)MenuItemType.Home);
         }
 
         private async void NoButton_Clicked(object sender, EventArgs e)

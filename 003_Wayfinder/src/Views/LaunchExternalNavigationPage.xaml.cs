@@ -81,9 +81,9 @@ namespace Wayfinder.Views
                     // Returning here skips the redirect below.
                     return;
                 }
-                // Reached when there are no facilities or no selection, and sends the user to menu
-                // page 6.
-                MenuPage.MainMenu.SetPage(6);
+                // Reached when there are no facilities or no selection, and sends the user to the
+                // settings page.
+                MenuPage.MainMenu.SetPage((int)MenuItemType.SettingsPage);
             }
             catch(Exception ex)
             {

@@ -90,7 +90,7 @@ namespace Wayfinder.Views
         {
             _mapUIService.ClearRoute();
             GoogleMapsPage.NavigationModeEnabled = true;
-            MenuPage.MainMenu.SetPage(1);
+            MenuPage.MainMenu.SetPage((int)MenuItemType.SearchPage);
         }
 
         void SearchCurrentText()

@@ -60,20 +60,20 @@ namespace Wayfinder.Views
                     {
                         // Gives null when the stored value is not an int, so a bad entry skips the
                         // restore.
-                        int? tempSelectedFacilityId = Application.Current.Properties["SelectedFacilityId"] as int?;
+                        int? selectedFacilityId = Application.Current.Properties["SelectedFacilityId"] as int?;
 
-                        if (tempSelectedFacilityId != null)
+                        if (selectedFacilityId != null)
                         {
                             try
                             {
-                                picker.SelectedItem = Facilities.FirstOrDefault(c => c.FacilityId == tempSelectedFacilityId);
+                                picker.SelectedItem = Facilities.FirstOrDefault(c => c.FacilityId == selectedFacilityId);
                             }
                             catch (Exception ex)
                             {
                                 // Drops the saved choice so the failing restore is not retried on
                                 // the next appearance.
                                 Application.Current.Properties.Remove("SelectedFacilityId");
-                                Console.WriteLine("***EXCEPTION: " + ex); ;
+                                Console.WriteLine("***EXCEPTION: " + ex);
                             }
                         }
                     }
@@ -91,7 +91,7 @@ namespace Wayfinder.Views
                 {
                     // Without facilities there is nothing to pick, so the menu moves to another
                     // page.
-                    MenuPage.MainMenu.SetPage(5);
+                    MenuPage.MainMenu.SetPage((int)MenuItemType.Home);
                 }
 
                 // Removed before it is attached, so repeated appearances keep a single handler.
@@ -117,7 +117,6 @@ namespace Wayfinder.Views
                         // SelectedIndex is -1 when nothing is selected, which throws here and is
                         // caught below.
                         Application.Current.Properties["SelectedFacilityId"] = Facilities[picker.SelectedIndex].FacilityId;
-                        var mapskey = Facilities[picker.SelectedIndex].MapsIndoorsAPIKey;
                     }
 
                     BeaconService.SetLocationBasedOnSelectedFacility();
